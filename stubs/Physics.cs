@@ -1,0 +1,20 @@
+// Stand-in for the Unity engine: bodies and colliders, moved by the plain physics in Engine.
+namespace UnityEngine
+{
+    public class Rigidbody : Component
+    {
+        public float mass { get; set; } = 1;
+        public float drag { get; set; }
+        public bool useGravity { get; set; } = true;
+        public bool isKinematic { get; set; }
+        internal Vector3 velocity;
+    }
+
+    public class Collider : Component { }
+
+    public class BoxCollider : Collider { }
+
+    public class SphereCollider : Collider { }
+
+    public class MeshCollider : Collider { }
+}
