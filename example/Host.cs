@@ -99,7 +99,7 @@ public static class Host
                 case "roll": Roll(number(1), number(2)); break;
                 case "click": Click(); break;
                 case "show":
-                    foreach (GameObject o in Engine.Objects.Where(o => o.active && (o.transform.parent == null || o.transform.parent.gameObject.active)))
+                    foreach (GameObject o in Engine.Objects.Where(o => o.activeInHierarchy))
                         Console.WriteLine("  " + o.name + " " + o.transform.localPosition + " scale " + o.transform.localScale);
                     break;
                 default: Console.WriteLine("unknown command: " + line); break;

@@ -22,12 +22,13 @@ namespace UnityEngine
             return (T)(Object)component.gameObject.Copy().components[component.gameObject.components.IndexOf(component)];
         }
 
+        /// <summary>The copy has no parent, so the given world pose is its local one.</summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             T copy = Instantiate(original);
             Transform t = copy is GameObject go ? go.transform : ((Component)(Object)copy).transform;
-            t.position = position;
-            t.rotation = rotation;
+            t.localPosition = position;
+            t.localRotation = rotation;
             return copy;
         }
 
@@ -62,7 +63,7 @@ namespace UnityEngine
         public string tag { get; set; } = "Untagged";
         public bool activeSelf { get; private set; } = true;
         public bool active { get => activeSelf; set => SetActive(value); }
-        internal bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value) => activeSelf = value;
         public bool CompareTag(string tag) => this.tag == tag;
@@ -162,11 +163,7 @@ namespace UnityEngine
             }
         }
 
-        public Vector3 position
-        {
-            get => parent == null ? localPosition : parent.ToWorld(localPosition);
-            set => localPosition = parent == null ? value : parent.ToLocal(value);
-        }
+        public Vector3 position => parent == null ? localPosition : parent.ToWorld(localPosition);
 
         public Quaternion rotation
         {
@@ -181,12 +178,6 @@ namespace UnityEngine
         {
             Vector3 p = localPosition + localRotation * Vector3.Scale(point, localScale);
             return parent == null ? p : parent.ToWorld(p);
-        }
-
-        private Vector3 ToLocal(Vector3 world)
-        {
-            Vector3 p = localRotation.Inverse() * ((parent == null ? world : parent.ToLocal(world)) - localPosition);
-            return Vector3.Scale(p, new Vector3(1 / localScale.x, 1 / localScale.y, 1 / localScale.z));
         }
     }
 }
