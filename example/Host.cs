@@ -63,7 +63,8 @@ public static class Host
     /// <summary>The newest active ball rolls to (x, z) in marker space.</summary>
     public static void Roll(float x, float z)
     {
-        GameObject ball = Engine.Objects.Last(o => o.active && o.GetComponent<SphereCollider>() != null);
+        GameObject ball = Engine.Objects.LastOrDefault(o => o.active && o.GetComponent<SphereCollider>() != null)
+            ?? throw new InvalidOperationException("there is no active ball");
         ball.transform.localPosition = new Vector3(x, ball.transform.localPosition.y, z);
         Engine.SendContacts();
     }
@@ -87,22 +88,31 @@ public static class Host
             string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (word.Length == 0)
                 continue;
-            Func<int, float> number = i => float.Parse(word[i], CultureInfo.InvariantCulture);
-            switch (word[0])
+            Func<int, float> number = i =>
+                i < word.Length && float.TryParse(word[i], NumberStyles.Float, CultureInfo.InvariantCulture, out float n) ? n
+                    : throw new FormatException("a number is missing or does not parse");
+            try
             {
-                case "found": Track(true); break;
-                case "lost": Track(false); break;
-                case "step":
-                    for (int i = (int)number(1); i > 0; i--)
-                        Engine.Step();
-                    break;
-                case "roll": Roll(number(1), number(2)); break;
-                case "click": Click(); break;
-                case "show":
-                    foreach (GameObject o in Engine.Objects.Where(o => o.activeInHierarchy))
-                        Console.WriteLine("  " + o.name + " " + o.transform.localPosition + " scale " + o.transform.localScale);
-                    break;
-                default: Console.WriteLine("unknown command: " + line); break;
+                switch (word[0])
+                {
+                    case "found": Track(true); break;
+                    case "lost": Track(false); break;
+                    case "step":
+                        for (int i = (int)number(1); i > 0; i--)
+                            Engine.Step();
+                        break;
+                    case "roll": Roll(number(1), number(2)); break;
+                    case "click": Click(); break;
+                    case "show":
+                        foreach (GameObject o in Engine.Objects.Where(o => o.activeInHierarchy))
+                            Console.WriteLine("  " + o.name + " " + o.transform.localPosition + " scale " + o.transform.localScale);
+                        break;
+                    default: Console.WriteLine("unknown command: " + line); break;
+                }
+            }
+            catch (Exception e) when (e is FormatException || e is InvalidOperationException)
+            {
+                Console.WriteLine("cannot do \"" + line + "\": " + e.Message);
             }
             if (Application.loadedLevelName != null && Application.loadedLevelName != scene)
                 Console.WriteLine("scene: " + (scene = Application.loadedLevelName));
