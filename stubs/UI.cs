@@ -6,11 +6,10 @@ using UnityEngine.UI;
 
 namespace UnityEngine
 {
+    /// <summary>Nothing is drawn here, so the alpha is not kept.</summary>
     public class CanvasRenderer : Component
     {
-        internal float alpha { get; private set; } = 1;
-
-        public void SetAlpha(float alpha) => this.alpha = alpha;
+        public void SetAlpha(float alpha) { }
     }
 }
 
