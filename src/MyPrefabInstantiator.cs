@@ -191,6 +191,10 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 
 	void FixedUpdate()
 	{
+		// Nothing is placed until the marker is found, so there is nothing to spin or count yet.
+		if (myModelTrf3 == null) {
+			return;
+		}
 		// Each pickup spins at 15, 30 and 45 degrees per second about X, Y and Z. At a 0.02 s step
 		// that is 0.3°, 0.6° and 0.9° per step.
 		myModelTrf3.transform.Rotate(new Vector3(15, 30, 45)*(Time.deltaTime));
@@ -202,6 +206,8 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 		myModelTrf9.transform.Rotate(new Vector3(15, 30, 45)*(Time.deltaTime));
 		myModelTrf10.transform.Rotate(new Vector3(15, 30, 45)*(Time.deltaTime));
 
+		// The listener added on the last step is removed first, so a click loads the scene once.
+		myButton.GetComponent<Button>().onClick.RemoveAllListeners();
 		myButton.GetComponent<Button>().onClick.AddListener(() => { 
 			Handheld.StartActivityIndicator();
 			// The listener leaves this level and loads the marker scene, showing the platform's
@@ -305,6 +311,12 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf9Used = false;
 			myModelTrf10Used = false;
 
+
+			// The set placed at the last detection is destroyed, so only the fresh set stays on the
+			// marker.
+			foreach (Transform placed in mTrackableBehaviour.transform) {
+				Destroy(placed.gameObject);
+			}
 
 			// The template is inactive, so the clone starts inactive. It is parented, posed and
 			// scaled first and only activated at the end.

@@ -259,9 +259,13 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 	/// </summary>
 	void FixedUpdate()
 	{
-	// These fields stay unassigned until the marker is first found, so every Rotate call here
-	// dereferences null before that; the rotation is 15, 30 and 45 degrees per second around x, y
-	// and z, scaled by the step time.
+	// These fields stay unassigned until the marker is first found, so the step does nothing before
+	// that; the rotation is 15, 30 and 45 degrees per second around x, y and z, scaled by the step
+	// time.
+	if (myModelTrf3 == null)
+	{
+		return;
+	}
 	myModelTrf3.transform.Rotate(new Vector3(15, 30, 45) * Time.deltaTime);		
 	myModelTrf4.transform.Rotate(new Vector3(15, 30, 45) * Time.deltaTime);		
 	myModelTrf5.transform.Rotate(new Vector3(15, 30, 45) * Time.deltaTime);		
@@ -275,7 +279,9 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 		
 		
 
-		// Loading the level via the button
+		// Loading the level via the button; the listener added on the last step is removed first,
+		// so a click loads the level once.
+		myButton.GetComponent<Button>().onClick.RemoveAllListeners();
 		myButton.GetComponent<Button>().onClick.AddListener(() => {
 			Application.LoadLevel("Vuforia-ImageTargetl1");
 		});
@@ -326,6 +332,13 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			myModelTrf10Used = false;
 			
 		
+			// The set placed at the last detection is destroyed, so only the fresh set stays on the
+			// marker.
+			foreach (Transform placed in mTrackableBehaviour.transform)
+			{
+				Destroy(placed.gameObject);
+			}
+
 			// Instances are cloned from the hidden templates built in Start, so the templates
 			// themselves stay inactive and can be cloned again on the next detection.
 			Transform temp=(Transform)Instantiate(myModelRollBox);

@@ -9,6 +9,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
     void Update()
     {
+        // Nothing is placed until the marker is first found, so there is nothing to check yet.
+        if (trfSphere == null)
+        {
+            return;
+        }
+
         // The sphere's world height is compared here, whatever the variable name says. Falling
         // below -1000 counts as falling off the board.
         float zBound = trfSphere.transform.position.y;
@@ -46,7 +52,9 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
         // The listener sends the player back to whichever picker board the current level came
         // from. Levels 1 to 10 return to "levelPicker" and levels 11 to 20 return to
-        // "levelPicker2".
+        // "levelPicker2". The listener added on the last frame is removed first, so a click runs it
+        // once.
+        LPButton.GetComponent<Button>().onClick.RemoveAllListeners();
         LPButton.GetComponent<Button>().onClick.AddListener(delegate
         {
             // On this path levelToLoad ends as "levelPicker". That value matches none of the names
@@ -312,6 +320,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
     /// </summary>
     void FixedUpdate()
     {
+        // Nothing is placed until the marker is first found, so there is nothing to turn or time.
+        if (trfPickupG2 == null)
+        {
+            return;
+        }
+
         // Each pickup turns at 15, 30 and 45 degrees per second about x, y and z. With a 0.02 s
         // step, that is 0.3, 0.6 and 0.9 degrees per step.
         trfPickupG2.transform.Rotate(new Vector3(15, 30, 45) * Time.deltaTime);
@@ -562,6 +576,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             // Timer is cleared before OnTrackingFound. Each time the handler is re-registered, or
             // the marker is found again, the level therefore starts timing from 0:00.
             Timer = 0.0f;
+            // The falling boxes are removed and what the last build placed on the marker is
+            // hidden, so the build below is the only one showing.
+            DestroyAllObjects();
+            foreach (Transform placed in mTrackableBehaviour.transform)
+            {
+                placed.gameObject.SetActive(false);
+            }
             OnTrackingFound();
         }
     }

@@ -10,8 +10,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		// The checks are separate ifs, not else-ifs, and use an exact, case-sensitive match. A
-		// name that matches none of them loads nothing and leaves the current scene content in
-		// place.
+		// name that matches none of them loads nothing and leaves the marker empty, since
+		// OnTrackableStateChanged hides the last build first.
 		if(levelToLoad.Equals("levelPicker")){
 			loadLevelPicker();
 		}

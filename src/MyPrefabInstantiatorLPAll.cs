@@ -419,9 +419,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         mdlPickupG2 = mObjectPG2.transform;
 
         // The falling block is simulated like the ball but with mass 1 and a drag of 4, so it
-        // drops noticeably slower than free fall.
+        // drops noticeably slower than free fall. A non-kinematic body takes only a convex mesh
+        // collider.
         GameObject mObjectPF1 = Instantiate(Resources.Load("fallblock")) as GameObject;
         MeshCollider pF1Collider = (MeshCollider)mObjectPF1.gameObject.AddComponent(typeof(MeshCollider));
+        pF1Collider.convex = true;
         // Setting a tag that is not defined in the project's Tag Manager makes Unity throw at this
         // point. "fallBox" has to exist there, and any code that finds or compares this block by
         // tag depends on the exact spelling.

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: objects, components and transforms of one scene.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine.SceneManagement;
@@ -39,6 +40,7 @@ namespace UnityEngine
             if (go == null)
                 return;
             Engine.objects.Remove(go);
+            go.transform.parent = null;
             foreach (Transform child in go.transform.children.ToList())
                 Destroy(child.gameObject);
         }
@@ -142,7 +144,8 @@ namespace UnityEngine
         public bool IsInvoking(string methodName) => Engine.invokes.Any(i => i.target == this && i.method == methodName);
     }
 
-    public class Transform : Component
+    /// <summary>Enumerates its children, as they are when the loop starts.</summary>
+    public class Transform : Component, IEnumerable
     {
         internal readonly List<Transform> children = new List<Transform>();
         private Transform parentTransform;
@@ -170,6 +173,8 @@ namespace UnityEngine
             get => parent == null ? localRotation : parent.rotation * localRotation;
             set => localRotation = parent == null ? value : parent.rotation.Inverse() * value;
         }
+
+        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
         /// <summary>Turns about its own axes.</summary>
         public void Rotate(Vector3 eulers) => localRotation = localRotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z);

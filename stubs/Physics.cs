@@ -16,5 +16,9 @@ namespace UnityEngine
 
     public class SphereCollider : Collider { }
 
-    public class MeshCollider : Collider { }
+    /// <summary>Only a convex mesh can move with a non-kinematic body (see Engine.Physics).</summary>
+    public class MeshCollider : Collider
+    {
+        public bool convex { get; set; }
+    }
 }

@@ -24,6 +24,16 @@ public class GameTests
         Steps(1);
     }
 
+    /// <summary>Frames before the marker is first found log no error.</summary>
+    static void StepBeforeTheMarker(string scene)
+    {
+        Host.Open(scene);
+        Steps(2);
+        Assert.Empty(Engine.Log);
+    }
+
+    static int ActiveCopies(string prefab) => Engine.Objects.Count(o => o.active && o.name.StartsWith(prefab + "("));
+
     static void Steps(int frames)
     {
         for (int i = 0; i < frames; i++)
@@ -64,6 +74,7 @@ public class GameTests
     [Fact]
     public void J1_PickerShowsLevelOneAndKeepsLockedLevelsAtScaleZero()
     {
+        StepBeforeTheMarker(Host.AllInOne);
         Open();
 
         Assert.Equal(0.1f, Scale("pickup1", -0.9f, 0.17f));
@@ -150,7 +161,9 @@ public class GameTests
         Assert.Equal(0, FallingBoxes);
         Steps(1);
         Assert.Equal(2, FallingBoxes);
-        Steps(150);
+        Steps(60);
+        Assert.All(GameObject.FindGameObjectsWithTag("fallBox"), box => Assert.Equal(0.2f, box.transform.localPosition.y));
+        Steps(90);
         Assert.Equal(4, FallingBoxes);
 
         Host.Click();
@@ -187,13 +200,17 @@ public class GameTests
         Steps(1);
         Assert.Equal("Time: 0:00", Hud("TimeText"));
         Assert.NotSame(board, At("lev1", 0, 0));
+        Assert.Equal((1, 1, 8), (ActiveCopies("lev1"), ActiveCopies("sphere2"), ActiveCopies("pickup1")));
     }
 
     [Fact]
     public void J8_ImageTargetScene_BoxOneOrTheButtonLoadsTheLevelScene()
     {
+        StepBeforeTheMarker("Vuforia-ImageTarget");
         Open("Vuforia-ImageTarget");
-        Assert.Equal(10, Engine.Objects.Count(o => o.active && o.name.StartsWith("pickup1(")));
+        Host.Track(false);
+        Host.Track(true);
+        Assert.Equal((1, 10), (ActiveCopies("sphere2"), ActiveCopies("pickup1")));
         Assert.NotNull(At("L10", -0.86f, -0.567f));
 
         RollAndStep(-1.003f, 0);
@@ -210,7 +227,12 @@ public class GameTests
     [Fact]
     public void J9_LevelScene_CountsEightPickupsToAWin_ButtonShowsTheIndicatorAndLoadsTheMarkerScene()
     {
+        StepBeforeTheMarker("Vuforia-ImageTargetl1");
         Open("Vuforia-ImageTargetl1");
+        RollAndStep(levelScene[0].x, levelScene[0].z);
+        Host.Track(false);
+        Host.Track(true);
+        Assert.Equal((1, 8), (ActiveCopies("sphere2"), ActiveCopies("pickup1")));
         for (int i = 0; i < 7; i++)
             RollAndStep(levelScene[i].x, levelScene[i].z);
         Assert.Equal("Picked Up : 7/8", Hud("PickUpText"));
@@ -296,6 +318,12 @@ public class GameTests
         Assert.Equal(2, FallingBoxes);
         RollAndStep(2, 0, 720);
         Assert.Equal("Time: 0:00", Hud("TimeText"));
+        Assert.Equal(0, FallingBoxes);
+
+        Steps(100);
+        Assert.Equal(2, FallingBoxes);
+        Host.Track(false);
+        Host.Track(true);
         Assert.Equal(0, FallingBoxes);
     }
 }
