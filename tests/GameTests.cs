@@ -72,7 +72,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J1_PickerShowsLevelOneAndKeepsLockedLevelsAtScaleZero()
+    public void PickerShowsLevelOneAndKeepsLockedLevelsAtScaleZero()
     {
         StepBeforeTheMarker(Host.AllInOne);
         Open();
@@ -84,7 +84,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J2_LevelOneCountsEachPickupOnceThenWinsStopsTheTimerAndUnlocksLevelTwo()
+    public void LevelOneCountsEachPickupOnceThenWinsStopsTheTimerAndUnlocksLevelTwo()
     {
         Open();
         RollAndStep(-0.9f, 0.17f);
@@ -114,7 +114,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J3_BackButtonClearsTheHudAndReturnsToPickerOne_ThenIsIgnoredThere()
+    public void BackButtonClearsTheHudAndReturnsToPickerOne_ThenIsIgnoredThere()
     {
         Open();
         RollAndStep(-0.9f, 0.17f, 10);
@@ -135,7 +135,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J4_G2OpensPickerTwo_LevelElevenPlays_G1ReturnsToPickerOne()
+    public void G2OpensPickerTwo_LevelElevenPlays_G1ReturnsToPickerOne()
     {
         OpenPicker2();
         Assert.NotNull(At("L11", -0.95f, 0.17f));
@@ -154,7 +154,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J5_BoxesFallOnLevelElevenTwoSecondsInThenEveryThreeAndGoWhenLeaving()
+    public void BoxesFallOnLevelElevenTwoSecondsInThenEveryThreeAndGoWhenLeaving()
     {
         OpenPicker2();
         RollAndStep(-0.9f, 0.17f, 99);
@@ -173,7 +173,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J6_FallingOffTheBoardRebuildsTheLevelWithTheTimerFromZero()
+    public void FallingOffTheBoardRebuildsTheLevelWithTheTimerFromZero()
     {
         Open();
         RollAndStep(-0.9f, 0.17f);
@@ -188,7 +188,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J7_MarkerFoundAgainBuildsTheLevelAgainWithTheTimerFromZero()
+    public void MarkerFoundAgainBuildsTheLevelAgainWithTheTimerFromZero()
     {
         Open();
         RollAndStep(-0.9f, 0.17f, 160);
@@ -204,7 +204,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J8_ImageTargetScene_BoxOneOrTheButtonLoadsTheLevelScene()
+    public void ImageTargetScene_BoxOneOrTheButtonLoadsTheLevelScene()
     {
         StepBeforeTheMarker("Vuforia-ImageTarget");
         Open("Vuforia-ImageTarget");
@@ -225,7 +225,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J9_LevelScene_CountsEightPickupsToAWin_ButtonShowsTheIndicatorAndLoadsTheMarkerScene()
+    public void LevelScene_CountsEightPickupsToAWin_ButtonShowsTheIndicatorAndLoadsTheMarkerScene()
     {
         StepBeforeTheMarker("Vuforia-ImageTargetl1");
         Open("Vuforia-ImageTargetl1");
@@ -247,7 +247,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J10_TheBallHidesWhatItEnters_ButNotAFallingBox()
+    public void TheBallHidesWhatItEnters_ButNotAFallingBox()
     {
         Open("Vuforia-ImageTargetl1");
         GameObject box = At("pickup1", 0.8f, 0);
