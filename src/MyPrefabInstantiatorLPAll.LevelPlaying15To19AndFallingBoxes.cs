@@ -77,8 +77,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             // as the best time before it is saved below.
             if (!PlayerPrefs.HasKey("Level15Min") && !PlayerPrefs.HasKey("Level15Sec")) {
                 
-                string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		        BestTimeText.text = "Best Time: " + ourTime;
+                string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		        BestTimeText.text = "Best Time: " + time;
             }
 
             // Minutes and seconds are stored under separate keys. Each missing key is filled on
@@ -101,8 +101,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
                 if (minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec) {
                     PlayerPrefs.SetInt("Level15Min",minutes);
                     PlayerPrefs.SetInt("Level15Sec",seconds);
-                    string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		            BestTimeText.text = "Best Time: " + ourTime;
+                    string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		            BestTimeText.text = "Best Time: " + time;
                 }
             }
             
@@ -176,8 +176,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             PlayerPrefs.SetInt("Level16", 16);
             if (!PlayerPrefs.HasKey("Level16Min") && !PlayerPrefs.HasKey("Level16Sec")) {
                 
-                string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		        BestTimeText.text = "Best Time: " + ourTime;
+                string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		        BestTimeText.text = "Best Time: " + time;
             }
 
             if (!PlayerPrefs.HasKey("Level16Min")) {
@@ -193,8 +193,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
                 if (minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec) {
                     PlayerPrefs.SetInt("Level16Min",minutes);
                     PlayerPrefs.SetInt("Level16Sec",seconds);
-                    string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		            BestTimeText.text = "Best Time: " + ourTime;
+                    string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		            BestTimeText.text = "Best Time: " + time;
                 }
             }
 
@@ -266,8 +266,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             PlayerPrefs.SetInt("Level17", 17);
             if (!PlayerPrefs.HasKey("Level17Min") && !PlayerPrefs.HasKey("Level17Sec")) {
                 
-                string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		        BestTimeText.text = "Best Time: " + ourTime;
+                string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		        BestTimeText.text = "Best Time: " + time;
             }
 
             if (!PlayerPrefs.HasKey("Level17Min")) {
@@ -283,8 +283,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
                 if (minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec) {
                     PlayerPrefs.SetInt("Level17Min",minutes);
                     PlayerPrefs.SetInt("Level17Sec",seconds);
-                    string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		            BestTimeText.text = "Best Time: " + ourTime;
+                    string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		            BestTimeText.text = "Best Time: " + time;
                 }
             }
             PickUpText.text = "LEVEL WON";
@@ -355,8 +355,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             PlayerPrefs.SetInt("Level18", 18);
             if (!PlayerPrefs.HasKey("Level18Min") && !PlayerPrefs.HasKey("Level18Sec")) {
                 
-                string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		        BestTimeText.text = "Best Time: " + ourTime;
+                string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		        BestTimeText.text = "Best Time: " + time;
             }
 
             if (!PlayerPrefs.HasKey("Level18Min")) {
@@ -372,8 +372,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
                 if (minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec) {
                     PlayerPrefs.SetInt("Level18Min",minutes);
                     PlayerPrefs.SetInt("Level18Sec",seconds);
-                    string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		            BestTimeText.text = "Best Time: " + ourTime;
+                    string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		            BestTimeText.text = "Best Time: " + time;
                 }
             }
             PickUpText.text = "LEVEL WON";
@@ -444,8 +444,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             PlayerPrefs.SetInt("Level19", 19);
             if (!PlayerPrefs.HasKey("Level19Min") && !PlayerPrefs.HasKey("Level19Sec")) {
                 
-                string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		        BestTimeText.text = "Best Time: " + ourTime;
+                string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		        BestTimeText.text = "Best Time: " + time;
             }
 
             if (!PlayerPrefs.HasKey("Level19Min")) {
@@ -461,8 +461,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
                 if (minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec) {
                     PlayerPrefs.SetInt("Level19Min",minutes);
                     PlayerPrefs.SetInt("Level19Sec",seconds);
-                    string ourTime = string.Format("{0:0}:{1:00}",minutes, seconds);
-		            BestTimeText.text = "Best Time: " + ourTime;
+                    string time = string.Format("{0:0}:{1:00}",minutes, seconds);
+		            BestTimeText.text = "Best Time: " + time;
                 }
             }
             PickUpText.text = "LEVEL WON";

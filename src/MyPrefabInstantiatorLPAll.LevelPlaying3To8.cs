@@ -95,8 +95,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			{
 				// Minutes are unpadded and seconds are padded to two digits, so 2 min 5 s shows as
 				// "2:05".
-				string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + temp;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 
 			// Each half is stored only when it is missing. If just one key exists, only the
@@ -115,30 +115,30 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			// This is always true after the two writes above, so this block runs on every win.
 			if(PlayerPrefs.HasKey("Level3Min") && PlayerPrefs.HasKey("Level3Sec"))
 			{
-				int tMin = PlayerPrefs.GetInt("Level3Min");
-				int tSec = PlayerPrefs.GetInt("Level3Sec");
+				int bestTimeMin = PlayerPrefs.GetInt("Level3Min");
+				int bestTimeSec = PlayerPrefs.GetInt("Level3Sec");
 				// Times are compared in total seconds: 2:05 is 125 and beats a stored 2:10, which
 				// is 130. A tie is not better, so the stored time and the label stay as they were.
-				bool better = minutes * 60 + seconds < tMin * 60 + tSec;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 
-				// better is computed from values read before either write, so writing minutes
+				// isFaster is computed from values read before either write, so writing minutes
 				// first cannot change the seconds decision.
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level3Min", minutes);
 				}
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level3Sec", seconds);
 				}
 
 				// On a repeat win without an improvement, BestTimeText is not touched in this
 				// method.
-				if(better)
+				if(isFaster)
 				{
-					string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + temp;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 
@@ -223,8 +223,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(!PlayerPrefs.HasKey("Level4Min") && !PlayerPrefs.HasKey("Level4Sec"))
 			{
-				string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + temp;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 
 			if(!PlayerPrefs.HasKey("Level4Min"))
@@ -239,24 +239,24 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(PlayerPrefs.HasKey("Level4Min") && PlayerPrefs.HasKey("Level4Sec"))
 			{
-				int tMin = PlayerPrefs.GetInt("Level4Min");
-				int tSec = PlayerPrefs.GetInt("Level4Sec");
-				bool better = minutes * 60 + seconds < tMin * 60 + tSec;
+				int bestTimeMin = PlayerPrefs.GetInt("Level4Min");
+				int bestTimeSec = PlayerPrefs.GetInt("Level4Sec");
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level4Min", minutes);
 				}
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level4Sec", seconds);
 				}
 
-				if(better)
+				if(isFaster)
 				{
-					string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + temp;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 
@@ -338,8 +338,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(!PlayerPrefs.HasKey("Level5Min") && !PlayerPrefs.HasKey("Level5Sec"))
 			{
-				string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + temp;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 
 			if(!PlayerPrefs.HasKey("Level5Min"))
@@ -354,24 +354,24 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(PlayerPrefs.HasKey("Level5Min") && PlayerPrefs.HasKey("Level5Sec"))
 			{
-				int tMin = PlayerPrefs.GetInt("Level5Min");
-				int tSec = PlayerPrefs.GetInt("Level5Sec");
-				bool better = minutes * 60 + seconds < tMin * 60 + tSec;
+				int bestTimeMin = PlayerPrefs.GetInt("Level5Min");
+				int bestTimeSec = PlayerPrefs.GetInt("Level5Sec");
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level5Min", minutes);
 				}
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level5Sec", seconds);
 				}
 
-				if(better)
+				if(isFaster)
 				{
-					string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + temp;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 
@@ -453,8 +453,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(!PlayerPrefs.HasKey("Level6Min") && !PlayerPrefs.HasKey("Level6Sec"))
 			{
-				string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + temp;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 
 			if(!PlayerPrefs.HasKey("Level6Min"))
@@ -469,24 +469,24 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(PlayerPrefs.HasKey("Level6Min") && PlayerPrefs.HasKey("Level6Sec"))
 			{
-				int tMin = PlayerPrefs.GetInt("Level6Min");
-				int tSec = PlayerPrefs.GetInt("Level6Sec");
-				bool better = minutes * 60 + seconds < tMin * 60 + tSec;
+				int bestTimeMin = PlayerPrefs.GetInt("Level6Min");
+				int bestTimeSec = PlayerPrefs.GetInt("Level6Sec");
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level6Min", minutes);
 				}
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level6Sec", seconds);
 				}
 
-				if(better)
+				if(isFaster)
 				{
-					string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + temp;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 
@@ -568,8 +568,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(!PlayerPrefs.HasKey("Level7Min") && !PlayerPrefs.HasKey("Level7Sec"))
 			{
-				string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + temp;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 
 			if(!PlayerPrefs.HasKey("Level7Min"))
@@ -584,24 +584,24 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(PlayerPrefs.HasKey("Level7Min") && PlayerPrefs.HasKey("Level7Sec"))
 			{
-				int tMin = PlayerPrefs.GetInt("Level7Min");
-				int tSec = PlayerPrefs.GetInt("Level7Sec");
-				bool better = minutes * 60 + seconds < tMin * 60 + tSec;
+				int bestTimeMin = PlayerPrefs.GetInt("Level7Min");
+				int bestTimeSec = PlayerPrefs.GetInt("Level7Sec");
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level7Min", minutes);
 				}
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level7Sec", seconds);
 				}
 
-				if(better)
+				if(isFaster)
 				{
-					string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + temp;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 
@@ -683,8 +683,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(!PlayerPrefs.HasKey("Level8Min") && !PlayerPrefs.HasKey("Level8Sec"))
 			{
-				string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + temp;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 
 			if(!PlayerPrefs.HasKey("Level8Min"))
@@ -699,26 +699,26 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 			if(PlayerPrefs.HasKey("Level8Min") && PlayerPrefs.HasKey("Level8Sec"))
 			{
-				int tMin = PlayerPrefs.GetInt("Level8Min");
-				int tSec = PlayerPrefs.GetInt("Level8Sec");
+				int bestTimeMin = PlayerPrefs.GetInt("Level8Min");
+				int bestTimeSec = PlayerPrefs.GetInt("Level8Sec");
 				// In total seconds a tie is not better, so an equal time keeps the stored entry
 				// and the label unchanged.
-				bool better = minutes * 60 + seconds < tMin * 60 + tSec;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level8Min", minutes);
 				}
 
-				if(better)
+				if(isFaster)
 				{
 					PlayerPrefs.SetInt("Level8Sec", seconds);
 				}
 
-				if(better)
+				if(isFaster)
 				{
-					string temp = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + temp;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 

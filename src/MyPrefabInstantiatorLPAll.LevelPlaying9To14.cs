@@ -90,8 +90,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			// nothing.
 			if (!PlayerPrefs.HasKey ("Level9Min") && !PlayerPrefs.HasKey ("Level9Sec")) {
 				// The seconds field is padded to two digits, so 3 minutes 7 seconds reads "3:07".
-				string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + the_time;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 			if (!PlayerPrefs.HasKey ("Level9Min")) {
 				PlayerPrefs.SetInt ("Level9Min", minutes);
@@ -102,12 +102,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			// Both keys always exist at this point, since any missing one was just written from
 			// the current run.
 			if (PlayerPrefs.HasKey ("Level9Min") && PlayerPrefs.HasKey ("Level9Sec")) {
-				int MinBT = PlayerPrefs.GetInt ("Level9Min");
-				int SecBT = PlayerPrefs.GetInt ("Level9Sec");
+				int bestTimeMin = PlayerPrefs.GetInt ("Level9Min");
+				int bestTimeSec = PlayerPrefs.GetInt ("Level9Sec");
 				// Times compare as total seconds. For example, 1:05 gives 65 and a stored 1:10
 				// gives 70, so 65 < 70 saves the new time. A tie is not faster and keeps the
 				// stored time.
-				bool isFaster = minutes * 60 + seconds < MinBT * 60 + SecBT;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 				// Minutes and seconds are written under the same test, so the stored pair always
 				// comes from one run.
 				if (isFaster) {
@@ -118,8 +118,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 				}
 				// A slower or equal run leaves BestTimeText as it was.
 				if (isFaster) {
-					string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + the_time;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 			// This replaces the last count. The text stays because the block does not run again.
@@ -195,8 +195,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			levelWon = true;
 			PlayerPrefs.SetInt ("Level10", 10);
 			if (!PlayerPrefs.HasKey ("Level10Min") && !PlayerPrefs.HasKey ("Level10Sec")) {
-				string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + the_time;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 			if (!PlayerPrefs.HasKey ("Level10Min")) {
 				PlayerPrefs.SetInt ("Level10Min", minutes);
@@ -205,11 +205,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 				PlayerPrefs.SetInt ("Level10Sec", seconds);
 			}
 			if (PlayerPrefs.HasKey ("Level10Min") && PlayerPrefs.HasKey ("Level10Sec")) {
-				int MinBT = PlayerPrefs.GetInt ("Level10Min");
-				int SecBT = PlayerPrefs.GetInt ("Level10Sec");
+				int bestTimeMin = PlayerPrefs.GetInt ("Level10Min");
+				int bestTimeSec = PlayerPrefs.GetInt ("Level10Sec");
 				// Same total-seconds test as level 9. A tie keeps the stored time and the shown
 				// text.
-				bool isFaster = minutes * 60 + seconds < MinBT * 60 + SecBT;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 				if (isFaster) {
 					PlayerPrefs.SetInt ("Level10Min", minutes);
 				}
@@ -217,8 +217,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 					PlayerPrefs.SetInt ("Level10Sec", seconds);
 				}
 				if (isFaster) {
-					string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + the_time;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 			PickUpText.text = "LEVEL WON";
@@ -292,8 +292,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			levelWon = true;
 			PlayerPrefs.SetInt ("Level11", 11);
 			if (!PlayerPrefs.HasKey ("Level11Min") && !PlayerPrefs.HasKey ("Level11Sec")) {
-				string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + the_time;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 			if (!PlayerPrefs.HasKey ("Level11Min")) {
 				PlayerPrefs.SetInt ("Level11Min", minutes);
@@ -302,11 +302,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 				PlayerPrefs.SetInt ("Level11Sec", seconds);
 			}
 			if (PlayerPrefs.HasKey ("Level11Min") && PlayerPrefs.HasKey ("Level11Sec")) {
-				int MinBT = PlayerPrefs.GetInt ("Level11Min");
-				int SecBT = PlayerPrefs.GetInt ("Level11Sec");
+				int bestTimeMin = PlayerPrefs.GetInt ("Level11Min");
+				int bestTimeSec = PlayerPrefs.GetInt ("Level11Sec");
 				// Same total-seconds test as level 9. A tie keeps the stored time and the shown
 				// text.
-				bool isFaster = minutes * 60 + seconds < MinBT * 60 + SecBT;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 				if (isFaster) {
 					PlayerPrefs.SetInt ("Level11Min", minutes);
 				}
@@ -314,8 +314,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 					PlayerPrefs.SetInt ("Level11Sec", seconds);
 				}
 				if (isFaster) {
-					string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + the_time;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 			PickUpText.text = "LEVEL WON";
@@ -389,8 +389,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			levelWon = true;
 			PlayerPrefs.SetInt ("Level12", 12);
 			if (!PlayerPrefs.HasKey ("Level12Min") && !PlayerPrefs.HasKey ("Level12Sec")) {
-				string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + the_time;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 			if (!PlayerPrefs.HasKey ("Level12Min")) {
 				PlayerPrefs.SetInt ("Level12Min", minutes);
@@ -399,11 +399,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 				PlayerPrefs.SetInt ("Level12Sec", seconds);
 			}
 			if (PlayerPrefs.HasKey ("Level12Min") && PlayerPrefs.HasKey ("Level12Sec")) {
-				int MinBT = PlayerPrefs.GetInt ("Level12Min");
-				int SecBT = PlayerPrefs.GetInt ("Level12Sec");
+				int bestTimeMin = PlayerPrefs.GetInt ("Level12Min");
+				int bestTimeSec = PlayerPrefs.GetInt ("Level12Sec");
 				// Same total-seconds test as level 9. A tie keeps the stored time and the shown
 				// text.
-				bool isFaster = minutes * 60 + seconds < MinBT * 60 + SecBT;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 				if (isFaster) {
 					PlayerPrefs.SetInt ("Level12Min", minutes);
 				}
@@ -411,8 +411,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 					PlayerPrefs.SetInt ("Level12Sec", seconds);
 				}
 				if (isFaster) {
-					string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + the_time;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 			PickUpText.text = "LEVEL WON";
@@ -485,8 +485,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			levelWon = true;
 			PlayerPrefs.SetInt ("Level13", 13);
 			if (!PlayerPrefs.HasKey ("Level13Min") && !PlayerPrefs.HasKey ("Level13Sec")) {
-				string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + the_time;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 			if (!PlayerPrefs.HasKey ("Level13Min")) {
 				PlayerPrefs.SetInt ("Level13Min", minutes);
@@ -495,11 +495,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 				PlayerPrefs.SetInt ("Level13Sec", seconds);
 			}
 			if (PlayerPrefs.HasKey ("Level13Min") && PlayerPrefs.HasKey ("Level13Sec")) {
-				int MinBT = PlayerPrefs.GetInt ("Level13Min");
-				int SecBT = PlayerPrefs.GetInt ("Level13Sec");
+				int bestTimeMin = PlayerPrefs.GetInt ("Level13Min");
+				int bestTimeSec = PlayerPrefs.GetInt ("Level13Sec");
 				// Same total-seconds test as level 9. A tie keeps the stored time and the shown
 				// text.
-				bool isFaster = minutes * 60 + seconds < MinBT * 60 + SecBT;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 				if (isFaster) {
 					PlayerPrefs.SetInt ("Level13Min", minutes);
 				}
@@ -507,8 +507,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 					PlayerPrefs.SetInt ("Level13Sec", seconds);
 				}
 				if (isFaster) {
-					string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + the_time;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 			PickUpText.text = "LEVEL WON";
@@ -582,8 +582,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			levelWon = true;
 			PlayerPrefs.SetInt ("Level14", 14);
 			if (!PlayerPrefs.HasKey ("Level14Min") && !PlayerPrefs.HasKey ("Level14Sec")) {
-				string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-				BestTimeText.text = "Best Time: " + the_time;
+				string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+				BestTimeText.text = "Best Time: " + time;
 			}
 			if (!PlayerPrefs.HasKey ("Level14Min")) {
 				PlayerPrefs.SetInt ("Level14Min", minutes);
@@ -592,11 +592,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 				PlayerPrefs.SetInt ("Level14Sec", seconds);
 			}
 			if (PlayerPrefs.HasKey ("Level14Min") && PlayerPrefs.HasKey ("Level14Sec")) {
-				int MinBT = PlayerPrefs.GetInt ("Level14Min");
-				int SecBT = PlayerPrefs.GetInt ("Level14Sec");
+				int bestTimeMin = PlayerPrefs.GetInt ("Level14Min");
+				int bestTimeSec = PlayerPrefs.GetInt ("Level14Sec");
 				// Same total-seconds test as level 9. A tie keeps the stored time and the shown
 				// text.
-				bool isFaster = minutes * 60 + seconds < MinBT * 60 + SecBT;
+				bool isFaster = minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec;
 				if (isFaster) {
 					PlayerPrefs.SetInt ("Level14Min", minutes);
 				}
@@ -604,8 +604,8 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 					PlayerPrefs.SetInt ("Level14Sec", seconds);
 				}
 				if (isFaster) {
-					string the_time = string.Format ("{0:0}:{1:00}", minutes, seconds);
-					BestTimeText.text = "Best Time: " + the_time;
+					string time = string.Format ("{0:0}:{1:00}", minutes, seconds);
+					BestTimeText.text = "Best Time: " + time;
 				}
 			}
 			PickUpText.text = "LEVEL WON";

@@ -32,11 +32,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		if (PlayerPrefs.HasKey("Level10Sec") && PlayerPrefs.HasKey("Level10Sec")) {
 			// PlayerPrefs.GetInt returns 0 when the key is absent, so a missing minutes entry
 			// shows as 0 minutes.
-			int minutesBestTime = PlayerPrefs.GetInt("Level10Min");
-			int secondsBestTime = PlayerPrefs.GetInt("Level10Sec");
+			int bestTimeMin = PlayerPrefs.GetInt("Level10Min");
+			int bestTimeSec = PlayerPrefs.GetInt("Level10Sec");
 			//convert to string
-			string calculatedBestTime = string.Format("{0:0}:{1:00}", minutesBestTime, secondsBestTime);
-			BestTimeText.text = "Best Time: " + calculatedBestTime;
+			string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
+			BestTimeText.text = "Best Time: " + bestTime;
 		}
 		//End Text
 
@@ -200,11 +200,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 			BestTimeText.text = "Best Time: 0:00";
 		}
 		if (PlayerPrefs.HasKey("Level11Sec") && PlayerPrefs.HasKey("Level11Sec")) {
-			int minutesBestTime = PlayerPrefs.GetInt("Level11Min");
-			int secondsBestTime = PlayerPrefs.GetInt("Level11Sec");
+			int bestTimeMin = PlayerPrefs.GetInt("Level11Min");
+			int bestTimeSec = PlayerPrefs.GetInt("Level11Sec");
 			//convert to string
-			string calculatedBestTime = string.Format("{0:0}:{1:00}", minutesBestTime, secondsBestTime);
-			BestTimeText.text = "Best Time: " + calculatedBestTime;
+			string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
+			BestTimeText.text = "Best Time: " + bestTime;
 		}
 		//End Text
 

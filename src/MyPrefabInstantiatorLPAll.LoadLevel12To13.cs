@@ -36,12 +36,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level12Sec") && PlayerPrefs.HasKey("Level12Sec"))
         {
-            int Minutes = PlayerPrefs.GetInt("Level12Min");
-            int Seconds = PlayerPrefs.GetInt("Level12Sec");
+            int bestTimeMin = PlayerPrefs.GetInt("Level12Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level12Sec");
             // The minutes have no padding and the seconds are padded to two digits, so 1 minute 5
             // seconds shows as "1:05".
-            string timer = string.Format("{0:0}:{1:00}", Minutes, Seconds); // Puts the sec and min best time into a string                                                                            
-            BestTimeText.text = "Best Time: " + timer; // Sets the best time text on the scene
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec); // Puts the sec and min best time into a string                                                                            
+            BestTimeText.text = "Best Time: " + bestTime; // Sets the best time text on the scene
         }
 
         // Every pickup starts unused again, so all eight can be collected after a reload.
@@ -219,10 +219,10 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level13Sec") && PlayerPrefs.HasKey("Level13Sec"))
         {
-            int Minutes = PlayerPrefs.GetInt("Level13Min");
-            int Seconds = PlayerPrefs.GetInt("Level13Sec");
-            string timer = string.Format("{0:0}:{1:00}", Minutes, Seconds); // Puts the sec and min best time into a string                                                                            
-            BestTimeText.text = "Best Time: " + timer; // Sets the best time text on the scene
+            int bestTimeMin = PlayerPrefs.GetInt("Level13Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level13Sec");
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec); // Puts the sec and min best time into a string                                                                            
+            BestTimeText.text = "Best Time: " + bestTime; // Sets the best time text on the scene
         }
 
         trfPickup1Used = false;

@@ -38,14 +38,14 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         // Updating the text, based on scores
         if (PlayerPrefs.HasKey("Level14Sec") && PlayerPrefs.HasKey("Level14Sec"))
         {
-            int minutes = PlayerPrefs.GetInt("Level14Min");
-            int seconds = PlayerPrefs.GetInt("Level14Sec");
+            int bestTimeMin = PlayerPrefs.GetInt("Level14Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level14Sec");
 
             // The minutes take no padding and the seconds always take two digits. For example, 1
             // minute and 5 seconds shows as "1:05", and 12 minutes and 30 seconds as "12:30".
-            string formattedTime = string.Format("{0:0}:{1:00}", minutes, seconds);
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
 
-            BestTimeText.text = "Best Time: " + formattedTime;
+            BestTimeText.text = "Best Time: " + bestTime;
         }
 
         // Every pickup is marked unused again before the new pickups are placed, so all eight can
@@ -217,13 +217,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         // Updating the text, based on scores
         if (PlayerPrefs.HasKey("Level15Sec") && PlayerPrefs.HasKey("Level15Sec"))
         {
-            int minutes = PlayerPrefs.GetInt("Level15Min");
-            int seconds = PlayerPrefs.GetInt("Level15Sec");
+            int bestTimeMin = PlayerPrefs.GetInt("Level15Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level15Sec");
 
             // Same format as course 14: 2 minutes and 7 seconds reads "2:07".
-            string formattedTime = string.Format("{0:0}:{1:00}", minutes, seconds);
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
 
-            BestTimeText.text = "Best Time: " + formattedTime;
+            BestTimeText.text = "Best Time: " + bestTime;
         }
 
         // All eight pickups are reset to unused before placement, as in course 14.

@@ -46,11 +46,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		{
 			// The minutes are read under a separate key. GetInt returns 0 when that key is
 			// missing, so the label then shows "0:" plus the saved seconds.
-			int savedMinute = PlayerPrefs.GetInt("Level16Min");
-			int savedSeconds = PlayerPrefs.GetInt("Level16Sec");
+			int bestTimeMin = PlayerPrefs.GetInt("Level16Min");
+			int bestTimeSec = PlayerPrefs.GetInt("Level16Sec");
 			// {1:00} pads the seconds to two digits. For example, 1 minute and 5 seconds becomes
 			// "1:05", and 12 minutes and 30 seconds becomes "12:30".
-			string bestTime = string.Format("{0:0}:{1:00}", savedMinute, savedSeconds);
+			string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
 			BestTimeText.text = "Best Time: " +  bestTime;
 		}
 
@@ -261,10 +261,10 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		{
 			// The minutes come from "Level17Min", which is a separate key from the one checked
 			// above. A missing key reads as 0.
-			int savedMinute = PlayerPrefs.GetInt("Level17Min");
-			int savedSeconds = PlayerPrefs.GetInt("Level17Sec");
+			int bestTimeMin = PlayerPrefs.GetInt("Level17Min");
+			int bestTimeSec = PlayerPrefs.GetInt("Level17Sec");
 			// The seconds are padded to two digits. For example, 2 and 7 gives "2:07".
-			string bestTime = string.Format("{0:0}:{1:00}", savedMinute, savedSeconds);
+			string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
 			BestTimeText.text = "Best Time: " +  bestTime;
 		}
 

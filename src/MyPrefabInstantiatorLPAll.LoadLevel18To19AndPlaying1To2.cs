@@ -32,12 +32,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level18Sec") && PlayerPrefs.HasKey("Level18Sec"))
         {
-            int aux1 = PlayerPrefs.GetInt("Level18Min");
-            int aux2 = PlayerPrefs.GetInt("Level18Sec");
+            int bestTimeMin = PlayerPrefs.GetInt("Level18Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level18Sec");
             // The minutes are shown with no padding and the seconds are padded to two digits. For
             // example, 3 minutes and 7 seconds shows as "3:07".
-            string time = string.Format("{0:0}:{1:00}", aux1, aux2);
-            BestTimeText.text = "Best Time: " + time;
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
+            BestTimeText.text = "Best Time: " + bestTime;
         }
 
         // The Used flags are cleared before the new pickups exist. This lets each new piece be
@@ -212,10 +212,10 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level19Sec") && PlayerPrefs.HasKey("Level19Sec"))
         {
-            int aux1 = PlayerPrefs.GetInt("Level19Min");
-            int aux2 = PlayerPrefs.GetInt("Level19Sec");
-            string time = string.Format("{0:0}:{1:00}", aux1, aux2);
-            BestTimeText.text = "Best Time: " + time;
+            int bestTimeMin = PlayerPrefs.GetInt("Level19Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level19Sec");
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
+            BestTimeText.text = "Best Time: " + bestTime;
         }
 
         trfPickup1Used = false;
@@ -457,12 +457,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             }
             if (PlayerPrefs.HasKey("Level1Min") && PlayerPrefs.HasKey("Level1Sec"))
             {
-                int aux1 = PlayerPrefs.GetInt("Level1Min");
-                int aux2 = PlayerPrefs.GetInt("Level1Sec");
+                int bestTimeMin = PlayerPrefs.GetInt("Level1Min");
+                int bestTimeSec = PlayerPrefs.GetInt("Level1Sec");
                 // Both times are compared as total seconds, so minutes and seconds never have to
                 // be compared separately. For example, 1:05 gives 65 and 0:59 gives 59, so 0:59
                 // replaces a stored 1:05. An equal time does not replace the record.
-                if (minutes * 60 + seconds < aux1 * 60 + aux2)
+                if (minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec)
                 {
                     PlayerPrefs.SetInt("Level1Min", minutes);
                     PlayerPrefs.SetInt("Level1Sec", seconds);
@@ -569,11 +569,11 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             }
             if (PlayerPrefs.HasKey("Level2Min") && PlayerPrefs.HasKey("Level2Sec"))
             {
-                int aux1 = PlayerPrefs.GetInt("Level2Min");
-                int aux2 = PlayerPrefs.GetInt("Level2Sec");
+                int bestTimeMin = PlayerPrefs.GetInt("Level2Min");
+                int bestTimeSec = PlayerPrefs.GetInt("Level2Sec");
                 // The times are compared in total seconds. For example, 2:10 gives 130, which
                 // beats a stored 2:30 of 150.
-                if (minutes * 60 + seconds < aux1 * 60 + aux2)
+                if (minutes * 60 + seconds < bestTimeMin * 60 + bestTimeSec)
                 {
                     PlayerPrefs.SetInt("Level2Min", minutes);
                     PlayerPrefs.SetInt("Level2Sec", seconds);

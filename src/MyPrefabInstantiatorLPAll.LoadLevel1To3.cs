@@ -32,12 +32,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         {
             // The minutes and seconds are stored as separate PlayerPrefs ints under Level1Min and
             // Level1Sec.
-            int minutes = PlayerPrefs.GetInt("Level1Min");
-            int seconds = PlayerPrefs.GetInt("Level1Sec");
+            int bestTimeMin = PlayerPrefs.GetInt("Level1Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level1Sec");
             // "{1:00}" pads seconds to two digits and "{0:0}" leaves minutes unpadded, so 3
             // minutes and 7 seconds shows as "3:07" and 12 minutes and 45 seconds shows as
             // "12:45".
-            string bestTime = string.Format("{0:0}:{1:00}", minutes, seconds);
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
             BestTimeText.text = "Best Time: " + bestTime;
         }
 
@@ -204,10 +204,10 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level2Sec") == true && PlayerPrefs.HasKey("Level2Sec") == true)
         {
-            int minutes = PlayerPrefs.GetInt("Level2Min");
-            int seconds = PlayerPrefs.GetInt("Level2Sec");
+            int bestTimeMin = PlayerPrefs.GetInt("Level2Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level2Sec");
             // For example, 0 minutes and 9 seconds displays as "0:09".
-            string bestTime = string.Format("{0:0}:{1:00}", minutes, seconds);
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
             BestTimeText.text = "Best Time: " + bestTime;
         }
 
@@ -361,10 +361,10 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level3Sec") == true && PlayerPrefs.HasKey("Level3Sec") == true)
         {
-            int minutes = PlayerPrefs.GetInt("Level3Min");
-            int seconds = PlayerPrefs.GetInt("Level3Sec");
+            int bestTimeMin = PlayerPrefs.GetInt("Level3Min");
+            int bestTimeSec = PlayerPrefs.GetInt("Level3Sec");
             // For example, 1 minute and 30 seconds displays as "1:30".
-            string bestTime = string.Format("{0:0}:{1:00}", minutes, seconds);
+            string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
             BestTimeText.text = "Best Time: " + bestTime;
         }
 

@@ -44,14 +44,14 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		{
 			// The minutes and seconds come from two separate keys, so they are read separately and
 			// joined only for display.
-			int playerMinutes = PlayerPrefs.GetInt("Level4Min");
-			int playerSeconds = PlayerPrefs.GetInt("Level4Sec");
+			int bestTimeMin = PlayerPrefs.GetInt("Level4Min");
+			int bestTimeSec = PlayerPrefs.GetInt("Level4Sec");
 
 			// The format pads seconds to two digits but not minutes, so 1 minute 5 seconds shows
 			// as "1:05" and 12 minutes 30 seconds as "12:30".
-			string StringSeconds = string.Format("{0:0}:{1:00}", playerMinutes, playerSeconds);
+			string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
 
-			BestTimeText.text = "Best Time: " + StringSeconds;
+			BestTimeText.text = "Best Time: " + bestTime;
 
 		}
 
@@ -229,14 +229,14 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		//if keys are found, then display the best time
 		if (PlayerPrefs.HasKey("Level5Sec") && PlayerPrefs.HasKey("Level5Sec"))
 		{
-			int playerMinutes = PlayerPrefs.GetInt("Level5Min");
-			int playerSeconds = PlayerPrefs.GetInt("Level5Sec");
+			int bestTimeMin = PlayerPrefs.GetInt("Level5Min");
+			int bestTimeSec = PlayerPrefs.GetInt("Level5Sec");
 
 			// The format pads seconds to two digits but not minutes, so 1 minute 5 seconds shows
 			// as "1:05" and 12 minutes 30 seconds as "12:30".
-			string StringSeconds = string.Format("{0:0}:{1:00}", playerMinutes, playerSeconds);
+			string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
 
-			BestTimeText.text = "Best Time: " + StringSeconds;
+			BestTimeText.text = "Best Time: " + bestTime;
 
 		}
 
@@ -407,14 +407,14 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		//if keys are found, then display the best time
 		if (PlayerPrefs.HasKey("Level6Sec") && PlayerPrefs.HasKey("Level6Sec"))
 		{
-			int playerMinutes = PlayerPrefs.GetInt("Level6Min");
-			int playerSeconds = PlayerPrefs.GetInt("Level6Sec");
+			int bestTimeMin = PlayerPrefs.GetInt("Level6Min");
+			int bestTimeSec = PlayerPrefs.GetInt("Level6Sec");
 
 			// The format pads seconds to two digits but not minutes, so 1 minute 5 seconds shows
 			// as "1:05" and 12 minutes 30 seconds as "12:30".
-			string StringSeconds = string.Format("{0:0}:{1:00}", playerMinutes, playerSeconds);
+			string bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
 
-			BestTimeText.text = "Best Time: " + StringSeconds;
+			BestTimeText.text = "Best Time: " + bestTime;
 
 		}
 

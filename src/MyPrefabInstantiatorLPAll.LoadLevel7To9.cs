@@ -36,13 +36,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         // set just above stays.
         if (PlayerPrefs.HasKey("Level7Sec") && PlayerPrefs.HasKey("Level7Sec"))
         {
-            var minPB = PlayerPrefs.GetInt("Level7Min");
-            var secPB = PlayerPrefs.GetInt("Level7Sec");
+            var bestTimeMin = PlayerPrefs.GetInt("Level7Min");
+            var bestTimeSec = PlayerPrefs.GetInt("Level7Sec");
 
             // Minutes take no padding and seconds always take two digits, so 1 min 5 s shows as
             // "1:05" and 12 min 30 s as "12:30".
-            var bestTimePB = string.Format("{0:0}:{1:00}", minPB, secPB);
-            BestTimeText.text = "Best Time: " + bestTimePB;
+            var bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
+            BestTimeText.text = "Best Time: " + bestTime;
         }
 		// Clears the used flags so every pickup of the new level counts again. This must match the
 		// eight pickups created below.
@@ -206,12 +206,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level8Sec") && PlayerPrefs.HasKey("Level8Sec"))
         {
-            var minPB = PlayerPrefs.GetInt("Level8Min");
-            var secPB = PlayerPrefs.GetInt("Level8Sec");
+            var bestTimeMin = PlayerPrefs.GetInt("Level8Min");
+            var bestTimeSec = PlayerPrefs.GetInt("Level8Sec");
 
             // 3 min 7 s formats as "3:07".
-            var bestTimePB = string.Format("{0:0}:{1:00}", minPB, secPB);
-            BestTimeText.text = "Best Time: " + bestTimePB;
+            var bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
+            BestTimeText.text = "Best Time: " + bestTime;
         }
 		
 		trfPickup1Used = false;
@@ -363,12 +363,12 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         }
         if (PlayerPrefs.HasKey("Level9Sec") && PlayerPrefs.HasKey("Level9Sec"))
         {
-            var minPB = PlayerPrefs.GetInt("Level9Min");
-            var secPB = PlayerPrefs.GetInt("Level9Sec");
+            var bestTimeMin = PlayerPrefs.GetInt("Level9Min");
+            var bestTimeSec = PlayerPrefs.GetInt("Level9Sec");
 
             // 0 min 45 s formats as "0:45".
-            var bestTimePB = string.Format("{0:0}:{1:00}", minPB, secPB);
-            BestTimeText.text = "Best Time: " + bestTimePB;
+            var bestTime = string.Format("{0:0}:{1:00}", bestTimeMin, bestTimeSec);
+            BestTimeText.text = "Best Time: " + bestTime;
         }
 		trfPickup1Used = false;
 		trfPickup2Used = false;
