@@ -93,12 +93,12 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 		// OnTrackingFound are shown, so nothing appears before the marker is found.
 		go.SetActive (false);
 		myModelRollBox = go.transform;
-		Rigidbody gravity = go.AddComponent<Rigidbody>();
-		gravity.mass = 0.3f;
-		gravity.useGravity = false;
+		Rigidbody boardRb = go.AddComponent<Rigidbody>();
+		boardRb.mass = 0.3f;
+		boardRb.useGravity = false;
 		// A kinematic board is not pushed by the much heavier ball (200 against 0.3). It moves
 		// only with its parent.
-		gravity.isKinematic = true;
+		boardRb.isKinematic = true;
 
 		GameObject go2 = Instantiate(Resources.Load("sphere2")) as GameObject;
 		SphereCollider spherecollider = (SphereCollider)go2.gameObject.AddComponent(typeof(SphereCollider));
@@ -320,26 +320,26 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 
 			// The template is inactive, so the clone starts inactive. It is parented, posed and
 			// scaled first and only activated at the end.
-			Transform building1 = (Transform)Object.Instantiate(myModelRollBox) ;
+			Transform rollBox = (Transform)Object.Instantiate(myModelRollBox) ;
 			// Parenting to the trackable makes the board follow the printed marker. All local
 			// positions below are in the marker's space.
-			building1.parent = mTrackableBehaviour.transform;
-			building1.localPosition = new Vector3(0f, 0, -0f);
-			building1.localRotation = Quaternion.identity;
+			rollBox.parent = mTrackableBehaviour.transform;
+			rollBox.localPosition = new Vector3(0f, 0, -0f);
+			rollBox.localRotation = Quaternion.identity;
 			// Rotating -90° about X stands the model upright on the marker plane. Every pickup and
 			// flare gets the same turn.
-			building1.transform.Rotate(Vector3.left * 90f);
-			building1.localScale = new Vector3(0.7f, 0.70001f, 0.70001f);
-			building1.gameObject.active = true;
+			rollBox.transform.Rotate(Vector3.left * 90f);
+			rollBox.localScale = new Vector3(0.7f, 0.70001f, 0.70001f);
+			rollBox.gameObject.active = true;
 
-			Transform building2 = (Transform)Object.Instantiate(myModelSphere);
-			building2.parent = mTrackableBehaviour.transform;
+			Transform sphere = (Transform)Object.Instantiate(myModelSphere);
+			sphere.parent = mTrackableBehaviour.transform;
 			// The ball starts 0.2 above the marker origin, at the board's centre, and falls onto
 			// it under gravity.
-			building2.localPosition = new Vector3(-0f, 0.2f, -0f);
-			building2.localRotation = Quaternion.identity;
-			building2.localScale = new Vector3(0.3f,0.3f,0.3f);
-			building2.gameObject.active = true;
+			sphere.localPosition = new Vector3(-0f, 0.2f, -0f);
+			sphere.localRotation = Quaternion.identity;
+			sphere.localScale = new Vector3(0.3f,0.3f,0.3f);
+			sphere.gameObject.active = true;
 
 			myModelTrf3= (Transform)Object.Instantiate(myModelsetPickup1);
 			myModelTrf3.parent = mTrackableBehaviour.transform;

@@ -341,28 +341,28 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 
 			// Instances are cloned from the hidden templates built in Start, so the templates
 			// themselves stay inactive and can be cloned again on the next detection.
-			Transform temp=(Transform)Instantiate(myModelRollBox);
+			Transform rollBox=(Transform)Instantiate(myModelRollBox);
 			// Parenting to the marker makes every local position below relative to the marker's
 			// frame, so the layout moves with the printed image.
-			temp.parent = mTrackableBehaviour.transform;
-            temp.localPosition = new Vector3(0f,0f,-0f);
-            temp.localRotation = Quaternion.identity;
+			rollBox.parent = mTrackableBehaviour.transform;
+            rollBox.localPosition = new Vector3(0f,0f,-0f);
+            rollBox.localRotation = Quaternion.identity;
 			// The extra -90 degree turn about x stands the platform model up relative to the
 			// marker plane; it is applied after resetting localRotation so it does not accumulate.
-			temp.transform.Rotate(Vector3.left * 90);
+			rollBox.transform.Rotate(Vector3.left * 90);
             // The y scale differs from x and z by 0.00001, which keeps the platform very close to
             // uniform 0.6 scale.
-            temp.localScale = new Vector3(0.6f, 0.60001f, 0.6f);		
-            temp.gameObject.active = true;
+            rollBox.localScale = new Vector3(0.6f, 0.60001f, 0.6f);		
+            rollBox.gameObject.active = true;
 			
-            Transform temp4=(Transform)Instantiate(myModelSphere);
-			temp4.parent = mTrackableBehaviour.transform;
+            Transform sphere=(Transform)Instantiate(myModelSphere);
+			sphere.parent = mTrackableBehaviour.transform;
             // The ball starts 0.2 above the marker centre so gravity drops it onto the platform
             // instead of spawning inside it.
-            temp4.localPosition = new Vector3(-0f,0.2f,-0f);
-            temp4.localRotation = Quaternion.identity;
-            temp4.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-            temp4.gameObject.active = true;
+            sphere.localPosition = new Vector3(-0f,0.2f,-0f);
+            sphere.localRotation = Quaternion.identity;
+            sphere.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+            sphere.gameObject.active = true;
 			
 			
 			

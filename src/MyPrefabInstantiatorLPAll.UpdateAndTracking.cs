@@ -15,10 +15,9 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
             return;
         }
 
-        // The sphere's world height is compared here, whatever the variable name says. Falling
-        // below -1000 counts as falling off the board.
-        float zBound = trfSphere.transform.position.y;
-        if (zBound < -1000f)
+        // Falling below a world height of -1000 counts as falling off the board.
+        float sphereHeight = trfSphere.transform.position.y;
+        if (sphereHeight < -1000f)
         {
             // Everything is hidden first, then rebuilt. The re-registration at the end runs
             // OnTrackableStateChanged again, which resets Timer and calls OnTrackingFound for the

@@ -6,8 +6,8 @@ using UnityEngine.SceneManagement;
 public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventHandler
 {
     /// <summary>
-    /// This is a scene name. It has to match a scene that is added to the build to be loadable
-    /// through SceneManager.
+    /// The board or level that the next build places on the marker: "levelPicker", "levelPicker2"
+    /// or "level1" to "level19".
     /// </summary>
     private string levelToLoad = "levelPicker";
 
@@ -400,9 +400,9 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         SphereCollider sphereCollider = (SphereCollider)mObject.gameObject.AddComponent(typeof(SphereCollider));
         mObject.SetActive(false);
         mdlSphere = mObject.transform;
-        Rigidbody spherebox = mObject.AddComponent<Rigidbody>();
-        spherebox.mass = 2;
-        spherebox.useGravity = true;
+        Rigidbody sphererb = mObject.AddComponent<Rigidbody>();
+        sphererb.mass = 2;
+        sphererb.useGravity = true;
 
         // Flares, pickups and the G and L pieces get no collider or Rigidbody in this method. Any
         // collision they take part in has to come from components already on their prefabs.
@@ -443,87 +443,87 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         mObjectG2.SetActive(false);
         mdlG2 = mObjectG2.transform;
 
-        GameObject mObjectWallL1 = Instantiate(Resources.Load("L1")) as GameObject;
-        mObjectWallL1.SetActive(false);
-        mdlL1 = mObjectWallL1.transform;
+        GameObject mObjectLabelL1 = Instantiate(Resources.Load("L1")) as GameObject;
+        mObjectLabelL1.SetActive(false);
+        mdlL1 = mObjectLabelL1.transform;
 
-        GameObject mObjectWallL2 = Instantiate(Resources.Load("L2")) as GameObject;
-        mObjectWallL2.SetActive(false);
-        mdlL2 = mObjectWallL2.transform;
+        GameObject mObjectLabelL2 = Instantiate(Resources.Load("L2")) as GameObject;
+        mObjectLabelL2.SetActive(false);
+        mdlL2 = mObjectLabelL2.transform;
 
-        GameObject mObjectWallL3 = Instantiate(Resources.Load("L3")) as GameObject;
-        mObjectWallL3.SetActive(false);
-        mdlL3 = mObjectWallL3.transform;
+        GameObject mObjectLabelL3 = Instantiate(Resources.Load("L3")) as GameObject;
+        mObjectLabelL3.SetActive(false);
+        mdlL3 = mObjectLabelL3.transform;
 
-        GameObject mObjectWallL4 = Instantiate(Resources.Load("L4")) as GameObject;
-        mObjectWallL4.SetActive(false);
-        mdlL4 = mObjectWallL4.transform;
+        GameObject mObjectLabelL4 = Instantiate(Resources.Load("L4")) as GameObject;
+        mObjectLabelL4.SetActive(false);
+        mdlL4 = mObjectLabelL4.transform;
 
-        GameObject mObjectWallL5 = Instantiate(Resources.Load("L5")) as GameObject;
-        mObjectWallL5.SetActive(false);
-        mdlL5 = mObjectWallL5.transform;
+        GameObject mObjectLabelL5 = Instantiate(Resources.Load("L5")) as GameObject;
+        mObjectLabelL5.SetActive(false);
+        mdlL5 = mObjectLabelL5.transform;
 
-        GameObject mObjectWallL6 = Instantiate(Resources.Load("L6")) as GameObject;
-        mObjectWallL6.SetActive(false);
-        mdlL6 = mObjectWallL6.transform;
+        GameObject mObjectLabelL6 = Instantiate(Resources.Load("L6")) as GameObject;
+        mObjectLabelL6.SetActive(false);
+        mdlL6 = mObjectLabelL6.transform;
 
-        GameObject mObjectWallL7 = Instantiate(Resources.Load("L7")) as GameObject;
-        mObjectWallL7.SetActive(false);
-        mdlL7 = mObjectWallL7.transform;
+        GameObject mObjectLabelL7 = Instantiate(Resources.Load("L7")) as GameObject;
+        mObjectLabelL7.SetActive(false);
+        mdlL7 = mObjectLabelL7.transform;
 
-        GameObject mObjectWallL8 = Instantiate(Resources.Load("L8")) as GameObject;
-        mObjectWallL8.SetActive(false);
-        mdlL8 = mObjectWallL8.transform;
+        GameObject mObjectLabelL8 = Instantiate(Resources.Load("L8")) as GameObject;
+        mObjectLabelL8.SetActive(false);
+        mdlL8 = mObjectLabelL8.transform;
 
-        GameObject mObjectWallL9 = Instantiate(Resources.Load("L9")) as GameObject;
-        mObjectWallL9.SetActive(false);
-        mdlL9 = mObjectWallL9.transform;
+        GameObject mObjectLabelL9 = Instantiate(Resources.Load("L9")) as GameObject;
+        mObjectLabelL9.SetActive(false);
+        mdlL9 = mObjectLabelL9.transform;
 
-        GameObject mObjectWallL10 = Instantiate(Resources.Load("L10")) as GameObject;
-        mObjectWallL10.SetActive(false);
-        mdlL10 = mObjectWallL10.transform;
+        GameObject mObjectLabelL10 = Instantiate(Resources.Load("L10")) as GameObject;
+        mObjectLabelL10.SetActive(false);
+        mdlL10 = mObjectLabelL10.transform;
 
-        GameObject mObjectWallL11 = Instantiate(Resources.Load("L11")) as GameObject;
-        mObjectWallL11.SetActive(false);
-        mdlL11 = mObjectWallL11.transform;
+        GameObject mObjectLabelL11 = Instantiate(Resources.Load("L11")) as GameObject;
+        mObjectLabelL11.SetActive(false);
+        mdlL11 = mObjectLabelL11.transform;
 
-        GameObject mObjectWallL12 = Instantiate(Resources.Load("L12")) as GameObject;
-        mObjectWallL12.SetActive(false);
-        mdlL12 = mObjectWallL12.transform;
+        GameObject mObjectLabelL12 = Instantiate(Resources.Load("L12")) as GameObject;
+        mObjectLabelL12.SetActive(false);
+        mdlL12 = mObjectLabelL12.transform;
 
-        GameObject mObjectWallL13 = Instantiate(Resources.Load("L13")) as GameObject;
-        mObjectWallL13.SetActive(false);
-        mdlL13 = mObjectWallL13.transform;
+        GameObject mObjectLabelL13 = Instantiate(Resources.Load("L13")) as GameObject;
+        mObjectLabelL13.SetActive(false);
+        mdlL13 = mObjectLabelL13.transform;
 
-        GameObject mObjectWallL14 = Instantiate(Resources.Load("L14")) as GameObject;
-        mObjectWallL14.SetActive(false);
-        mdlL14 = mObjectWallL14.transform;
+        GameObject mObjectLabelL14 = Instantiate(Resources.Load("L14")) as GameObject;
+        mObjectLabelL14.SetActive(false);
+        mdlL14 = mObjectLabelL14.transform;
 
-        GameObject mObjectWallL15 = Instantiate(Resources.Load("L15")) as GameObject;
-        mObjectWallL15.SetActive(false);
-        mdlL15 = mObjectWallL15.transform;
+        GameObject mObjectLabelL15 = Instantiate(Resources.Load("L15")) as GameObject;
+        mObjectLabelL15.SetActive(false);
+        mdlL15 = mObjectLabelL15.transform;
 
-        GameObject mObjectWallL16 = Instantiate(Resources.Load("L16")) as GameObject;
-        mObjectWallL16.SetActive(false);
-        mdlL16 = mObjectWallL16.transform;
+        GameObject mObjectLabelL16 = Instantiate(Resources.Load("L16")) as GameObject;
+        mObjectLabelL16.SetActive(false);
+        mdlL16 = mObjectLabelL16.transform;
 
-        GameObject mObjectWallL17 = Instantiate(Resources.Load("L17")) as GameObject;
-        mObjectWallL17.SetActive(false);
-        mdlL17 = mObjectWallL17.transform;
+        GameObject mObjectLabelL17 = Instantiate(Resources.Load("L17")) as GameObject;
+        mObjectLabelL17.SetActive(false);
+        mdlL17 = mObjectLabelL17.transform;
 
-        GameObject mObjectWallL18 = Instantiate(Resources.Load("L18")) as GameObject;
-        mObjectWallL18.SetActive(false);
-        mdlL18 = mObjectWallL18.transform;
+        GameObject mObjectLabelL18 = Instantiate(Resources.Load("L18")) as GameObject;
+        mObjectLabelL18.SetActive(false);
+        mdlL18 = mObjectLabelL18.transform;
 
-        GameObject mObjectWallL19 = Instantiate(Resources.Load("L19")) as GameObject;
-        mObjectWallL19.SetActive(false);
-        mdlL19 = mObjectWallL19.transform;
+        GameObject mObjectLabelL19 = Instantiate(Resources.Load("L19")) as GameObject;
+        mObjectLabelL19.SetActive(false);
+        mdlL19 = mObjectLabelL19.transform;
 
         // This object is stored in mdlL20, next to the other L pieces, and not in the mdlRollBox
         // fields.
-        GameObject mObjectL20 = Instantiate(Resources.Load("L20")) as GameObject;
-        mObjectL20.SetActive(false);
-        mdlL20 = mObjectL20.transform;
+        GameObject mObjectLabelL20 = Instantiate(Resources.Load("L20")) as GameObject;
+        mObjectLabelL20.SetActive(false);
+        mdlL20 = mObjectLabelL20.transform;
 
         // The handler is looked up on this same GameObject, so the script has to sit on the
         // marker's trackable. If no TrackableBehaviour is found, registration is skipped without
