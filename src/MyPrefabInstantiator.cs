@@ -88,7 +88,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 
 		GameObject go = Instantiate(Resources.Load("level1b")) as GameObject;
 		// The mesh collider lets the ball roll on the board's actual shape.
-		MeshCollider boxcollider = (MeshCollider)go.gameObject.AddComponent(typeof(MeshCollider));
+		go.gameObject.AddComponent(typeof(MeshCollider));
 		// Every loaded prefab is kept as an inactive template. Only the clones made in
 		// OnTrackingFound are shown, so nothing appears before the marker is found.
 		go.SetActive (false);
@@ -101,7 +101,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 		boardRb.isKinematic = true;
 
 		GameObject go2 = Instantiate(Resources.Load("sphere2")) as GameObject;
-		SphereCollider spherecollider = (SphereCollider)go2.gameObject.AddComponent(typeof(SphereCollider));
+		go2.gameObject.AddComponent(typeof(SphereCollider));
 		go2.SetActive (false);
 		myModelSphere = go2.transform;
 		Rigidbody rb = go2.AddComponent<Rigidbody>();
@@ -320,7 +320,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 
 			// The template is inactive, so the clone starts inactive. It is parented, posed and
 			// scaled first and only activated at the end.
-			Transform rollBox = (Transform)Object.Instantiate(myModelRollBox) ;
+			Transform rollBox = Object.Instantiate(myModelRollBox) ;
 			// Parenting to the trackable makes the board follow the printed marker. All local
 			// positions below are in the marker's space.
 			rollBox.parent = mTrackableBehaviour.transform;
@@ -332,7 +332,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			rollBox.localScale = new Vector3(0.7f, 0.70001f, 0.70001f);
 			rollBox.gameObject.active = true;
 
-			Transform sphere = (Transform)Object.Instantiate(myModelSphere);
+			Transform sphere = Object.Instantiate(myModelSphere);
 			sphere.parent = mTrackableBehaviour.transform;
 			// The ball starts 0.2 above the marker origin, at the board's centre, and falls onto
 			// it under gravity.
@@ -341,7 +341,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			sphere.localScale = new Vector3(0.3f,0.3f,0.3f);
 			sphere.gameObject.active = true;
 
-			myModelTrf3= (Transform)Object.Instantiate(myModelsetPickup1);
+			myModelTrf3= Object.Instantiate(myModelsetPickup1);
 			myModelTrf3.parent = mTrackableBehaviour.transform;
 			// The eight pickups sit at height 0.2: four at distance 0.8 along the axes, and four
 			// at (±0.6, ±0.6) on the diagonals.
@@ -357,7 +357,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 
 			// Each flare uses the same local position as its pickup, so the glow marks where that
 			// item is.
-			myModelFlare1= (Transform)Object.Instantiate(myModelsetFlare1);
+			myModelFlare1= Object.Instantiate(myModelsetFlare1);
 			myModelFlare1.parent = mTrackableBehaviour.transform;
 			myModelFlare1.localPosition = new Vector3(0.8f, 0.2f, 0);
 			myModelFlare1.localRotation = Quaternion.identity;
@@ -365,7 +365,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelFlare1.localScale = new Vector3(2.5f, 2.5f, 2.5f);
 			myModelFlare1.gameObject.active = true;
 
-			myModelTrf4= (Transform)Object.Instantiate(myModelsetPickup2);
+			myModelTrf4= Object.Instantiate(myModelsetPickup2);
 			myModelTrf4.parent = mTrackableBehaviour.transform;
 			myModelTrf4.localPosition = new Vector3(-0f, 0.2f, -0.8f);
 			myModelTrf4.localRotation = Quaternion.identity;
@@ -374,7 +374,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf4.localScale = new Vector3(0.08f, 0.08f, 0.08f);
 			myModelTrf4.gameObject.active = true;
 
-			myModelFlare2= (Transform)Object.Instantiate(myModelsetFlare2);
+			myModelFlare2= Object.Instantiate(myModelsetFlare2);
 			myModelFlare2.parent = mTrackableBehaviour.transform;
 			myModelFlare2.localPosition = new Vector3(-0f, 0.2f, -0.8f);
 			myModelFlare2.localRotation = Quaternion.identity;
@@ -383,7 +383,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelFlare2.gameObject.active = true;
 
 
-			myModelTrf5= (Transform)Object.Instantiate(myModelsetPickup3 );
+			myModelTrf5= Object.Instantiate(myModelsetPickup3 );
 			myModelTrf5.parent = mTrackableBehaviour.transform;
 			myModelTrf5.localPosition = new Vector3(-0.8f, 0.2f, 0);
 			myModelTrf5.localRotation = Quaternion.identity;
@@ -392,7 +392,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf5.localScale = new Vector3(0.08f, 0.08f, 0.08f);
 			myModelTrf5.gameObject.active = true;
 
-			myModelFlare3= (Transform)Object.Instantiate(myModelsetFlare3);
+			myModelFlare3= Object.Instantiate(myModelsetFlare3);
 			myModelFlare3.parent = mTrackableBehaviour.transform;
 			myModelFlare3.localPosition = new Vector3(-0.8f, 0.2f, 0);
 			myModelFlare3.localRotation = Quaternion.identity;
@@ -400,7 +400,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f);
 			myModelFlare3.gameObject.active = true;
 
-			myModelTrf6= (Transform)Object.Instantiate(myModelsetPickup4 );
+			myModelTrf6= Object.Instantiate(myModelsetPickup4 );
 			myModelTrf6.parent = mTrackableBehaviour.transform;
 			myModelTrf6.localPosition = new Vector3(0, 0.2f, 0.8f);
 			myModelTrf6.localRotation = Quaternion.identity;
@@ -409,7 +409,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf6.localScale = new Vector3(0.08f, 0.08f, 0.08f);
 			myModelTrf6.gameObject.active = true;
 
-			myModelFlare4= (Transform)Object.Instantiate(myModelsetFlare4);
+			myModelFlare4= Object.Instantiate(myModelsetFlare4);
 			myModelFlare4.parent = mTrackableBehaviour.transform;
 			myModelFlare4.localPosition = new Vector3(0, 0.2f, 0.8f);
 			myModelFlare4.localRotation = Quaternion.identity;
@@ -418,7 +418,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelFlare4.gameObject.active = true;
 
 
-			myModelTrf7= (Transform)Object.Instantiate(myModelsetPickup5);
+			myModelTrf7= Object.Instantiate(myModelsetPickup5);
 			myModelTrf7.parent = mTrackableBehaviour.transform;
 			myModelTrf7.localPosition = new Vector3(0.6f, 0.2f, -0.6f);
 			myModelTrf7.localRotation = Quaternion.identity;
@@ -427,7 +427,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf7.localScale = new Vector3(0.07f, 0.07f, 0.07f);
 			myModelTrf7.gameObject.active = true;
 
-			myModelFlare5= (Transform)Object.Instantiate(myModelsetFlare5);
+			myModelFlare5= Object.Instantiate(myModelsetFlare5);
 			myModelFlare5.parent = mTrackableBehaviour.transform;
 			myModelFlare5.localPosition = new Vector3(0.6f, 0.2f, -0.6f);
 			myModelFlare5.localRotation = Quaternion.identity;
@@ -436,7 +436,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelFlare5.gameObject.active = true;
 
 
-			myModelTrf8= (Transform)Object.Instantiate(myModelsetPickup6);
+			myModelTrf8= Object.Instantiate(myModelsetPickup6);
 			myModelTrf8.parent = mTrackableBehaviour.transform;
 			myModelTrf8.localPosition = new Vector3(-0.6f, 0.2f, -0.6f);
 			myModelTrf8.localRotation = Quaternion.identity;
@@ -445,7 +445,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf8.localScale = new Vector3(0.08f, 0.08f, 0.08f);
 			myModelTrf8.gameObject.active = true;
 
-			myModelFlare6= (Transform)Object.Instantiate(myModelsetFlare6);
+			myModelFlare6= Object.Instantiate(myModelsetFlare6);
 			myModelFlare6.parent = mTrackableBehaviour.transform;
 			myModelFlare6.localPosition = new Vector3(-0.6f, 0.2f, -0.6f);
 			myModelFlare6.localRotation = Quaternion.identity;
@@ -454,7 +454,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelFlare6.gameObject.active = true;
 
 
-			myModelTrf9= (Transform)Object.Instantiate(myModelsetPickup7);
+			myModelTrf9= Object.Instantiate(myModelsetPickup7);
 			myModelTrf9.parent = mTrackableBehaviour.transform;
 			myModelTrf9.localPosition = new Vector3(0.6f, 0.2f, 0.6f);
 			myModelTrf9.localRotation = Quaternion.identity;
@@ -463,7 +463,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf9.localScale = new Vector3(0.08f, 0.08f, 0.08f);
 			myModelTrf9.gameObject.active = true;
 
-			myModelFlare7= (Transform)Object.Instantiate(myModelsetFlare7);
+			myModelFlare7= Object.Instantiate(myModelsetFlare7);
 			myModelFlare7.parent = mTrackableBehaviour.transform;
 			myModelFlare7.localPosition = new Vector3(0.6f, 0.2f, 0.6f);
 			myModelFlare7.localRotation = Quaternion.identity;
@@ -472,7 +472,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelFlare7.gameObject.active = true;
 
 
-			myModelTrf10= (Transform)Object.Instantiate(myModelsetPickup8);
+			myModelTrf10= Object.Instantiate(myModelsetPickup8);
 			myModelTrf10.parent = mTrackableBehaviour.transform;
 			myModelTrf10.localPosition = new Vector3(-0.6f, 0.2f, 0.6f);
 			myModelTrf10.localRotation = Quaternion.identity;
@@ -481,7 +481,7 @@ public class MyPrefabInstantiator : MonoBehaviour, ITrackableEventHandler {
 			myModelTrf10.localScale = new Vector3(0.08f, 0.08f, 0.08f);
 			myModelTrf10.gameObject.active = true;
 
-			myModelFlare8= (Transform)Object.Instantiate(myModelsetFlare8);
+			myModelFlare8= Object.Instantiate(myModelsetFlare8);
 			myModelFlare8.parent = mTrackableBehaviour.transform;
 			myModelFlare8.localPosition = new Vector3(-.6f, 0.2f, 0.6f);
 			myModelFlare8.localRotation = Quaternion.identity;

@@ -97,7 +97,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 		GameObject myModelRef = (GameObject) Instantiate(Resources.Load("levelpickerOPBB"));
  		
  		//Adding a mesh collider to the Prefab so that it appears solid
-        MeshCollider meshCollider = (MeshCollider)myModelRef.gameObject.AddComponent(typeof(MeshCollider));
+        myModelRef.gameObject.AddComponent(typeof(MeshCollider));
        
 		//deactive the prefab
 		myModelRef.SetActive(false);
@@ -120,7 +120,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 		GameObject myModelRef4 = (GameObject) Instantiate(Resources.Load("sphere2"));
  		
  		//Adding a sphere collider to the Prefab so that it appears solid
-        SphereCollider sphereCollider = (SphereCollider)myModelRef4.gameObject.AddComponent(typeof(SphereCollider));
+        myModelRef4.gameObject.AddComponent(typeof(SphereCollider));
        
 		
 		myModelRef4.SetActive(false);
@@ -341,7 +341,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 
 			// Instances are cloned from the hidden templates built in Start, so the templates
 			// themselves stay inactive and can be cloned again on the next detection.
-			Transform rollBox=(Transform)Instantiate(myModelRollBox);
+			Transform rollBox=Instantiate(myModelRollBox);
 			// Parenting to the marker makes every local position below relative to the marker's
 			// frame, so the layout moves with the printed image.
 			rollBox.parent = mTrackableBehaviour.transform;
@@ -355,7 +355,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             rollBox.localScale = new Vector3(0.6f, 0.60001f, 0.6f);		
             rollBox.gameObject.active = true;
 			
-            Transform sphere=(Transform)Instantiate(myModelSphere);
+            Transform sphere=Instantiate(myModelSphere);
 			sphere.parent = mTrackableBehaviour.transform;
             // The ball starts 0.2 above the marker centre so gravity drops it onto the platform
             // instead of spawning inside it.
@@ -369,7 +369,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			
 			// Positioning the small boxes around the bigger platform
             // Position the pickup box1
-			myModelTrf3 = (Transform)Instantiate(myModelsetPickup1);
+			myModelTrf3 = Instantiate(myModelsetPickup1);
 			myModelTrf3.parent = mTrackableBehaviour.transform;
             myModelTrf3.localPosition = new Vector3(-1.003f,0.2f,0f);
             myModelTrf3.localRotation = Quaternion.identity;
@@ -384,7 +384,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			myModelTrf3.tag = "level1";
 			
 			//pickup level Text
-			myModelTrfL3 = (Transform)Instantiate(myModelsetPickupL1);
+			myModelTrfL3 = Instantiate(myModelsetPickupL1);
 			myModelTrfL3.parent = mTrackableBehaviour.transform;
             myModelTrfL3.localPosition = new Vector3(-1.04f,0.262f,-0.002f);
             myModelTrfL3.localRotation = Quaternion.identity;
@@ -393,7 +393,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			
 			
 			//model 4
-			myModelTrf4 = (Transform)Instantiate(myModelsetPickup2);
+			myModelTrf4 = Instantiate(myModelsetPickup2);
 			myModelTrf4.parent = mTrackableBehaviour.transform;
             myModelTrf4.localPosition = new Vector3(-0.838f,0.2f,0.583f);
             myModelTrf4.localRotation = Quaternion.identity;
@@ -403,7 +403,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf4.gameObject.active = true;
 			
 			//pickup2 level Text
-			myModelTrfL4 = (Transform)Instantiate(myModelsetPickupL2);
+			myModelTrfL4 = Instantiate(myModelsetPickupL2);
 			myModelTrfL4.parent = mTrackableBehaviour.transform;
             myModelTrfL4.localPosition = new Vector3(-0.873f,0.262f,0.58f);
             myModelTrfL4.localRotation = Quaternion.identity;
@@ -412,7 +412,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			
 			
 			//model 5
-			myModelTrf5 = (Transform)Instantiate(myModelsetPickup3);
+			myModelTrf5 = Instantiate(myModelsetPickup3);
 			myModelTrf5.parent = mTrackableBehaviour.transform;
             myModelTrf5.localPosition = new Vector3(-0.33f,0.2f,0.929f);
             myModelTrf5.localRotation = Quaternion.identity;
@@ -422,7 +422,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf5.gameObject.active = true;
 			
 			//pickup3 level Text
-			myModelTrfL5 = (Transform)Instantiate(myModelsetPickupL3);
+			myModelTrfL5 = Instantiate(myModelsetPickupL3);
 			myModelTrfL5.parent = mTrackableBehaviour.transform;
             myModelTrfL5.localPosition = new Vector3(-0.374f,0.262f,0.927f);
             myModelTrfL5.localRotation = Quaternion.identity;
@@ -431,7 +431,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			
 			
 			//model 6
-			myModelTrf6 = (Transform)Instantiate(myModelsetPickup4);
+			myModelTrf6 = Instantiate(myModelsetPickup4);
 			myModelTrf6.parent = mTrackableBehaviour.transform;
             myModelTrf6.localPosition = new Vector3(0.274f,0.2f,0.929f);
             myModelTrf6.localRotation = Quaternion.identity;
@@ -441,7 +441,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf6.gameObject.active = true;
 
 			
-			myModelTrfL6 = (Transform)Instantiate(myModelsetPickupL4);
+			myModelTrfL6 = Instantiate(myModelsetPickupL4);
 			myModelTrfL6.parent = mTrackableBehaviour.transform;
             myModelTrfL6.localPosition = new Vector3(0.235f,0.262f,0.927f);
             myModelTrfL6.localRotation = Quaternion.identity;
@@ -450,7 +450,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			
 			
 			//model 7
-			myModelTrf7 = (Transform)Instantiate(myModelsetPickup5);
+			myModelTrf7 = Instantiate(myModelsetPickup5);
 			myModelTrf7.parent = mTrackableBehaviour.transform;
             myModelTrf7.localPosition = new Vector3(0.796f,0.2f,0.59f);
             myModelTrf7.localRotation = Quaternion.identity;
@@ -459,7 +459,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf7.localScale = new Vector3(0.1f, 0.1f, 0.1f);		
             myModelTrf7.gameObject.active = true;
 			
-			myModelTrfL7 = (Transform)Instantiate(myModelsetPickupL5);
+			myModelTrfL7 = Instantiate(myModelsetPickupL5);
 			myModelTrfL7.parent = mTrackableBehaviour.transform;
             myModelTrfL7.localPosition = new Vector3(0.757f,0.262f,0.588f);
             myModelTrfL7.localRotation = Quaternion.identity;
@@ -468,7 +468,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			
 			
 			//model 8
-			myModelTrf8 = (Transform)Instantiate(myModelsetPickup6);
+			myModelTrf8 = Instantiate(myModelsetPickup6);
 			myModelTrf8.parent = mTrackableBehaviour.transform;
             myModelTrf8.localPosition = new Vector3(0.948f,0.2f,0.001f);
             myModelTrf8.localRotation = Quaternion.identity;
@@ -478,7 +478,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf8.gameObject.active = true;
 			
 			
-			myModelTrfL8 = (Transform)Instantiate(myModelsetPickupL6);
+			myModelTrfL8 = Instantiate(myModelsetPickupL6);
 			myModelTrfL8.parent = mTrackableBehaviour.transform;
             myModelTrfL8.localPosition = new Vector3(0.909f,0.262f,-0.001f);
             myModelTrfL8.localRotation = Quaternion.identity;
@@ -486,7 +486,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrfL8.gameObject.active = true;
 			
 			//model 9
-			myModelTrf9 = (Transform)Instantiate(myModelsetPickup7);
+			myModelTrf9 = Instantiate(myModelsetPickup7);
 			myModelTrf9.parent = mTrackableBehaviour.transform;
             myModelTrf9.localPosition = new Vector3(0.747f,0.2f,-0.565f);
             myModelTrf9.localRotation = Quaternion.identity;
@@ -495,7 +495,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf9.localScale = new Vector3(0.1f, 0.1f, 0.1f);		
             myModelTrf9.gameObject.active = true;
 			
-			myModelTrfL9 = (Transform)Instantiate(myModelsetPickupL7);
+			myModelTrfL9 = Instantiate(myModelsetPickupL7);
 			myModelTrfL9.parent = mTrackableBehaviour.transform;
             myModelTrfL9.localPosition = new Vector3(0.708f,0.262f,-0.567f);
             myModelTrfL9.localRotation = Quaternion.identity;
@@ -503,7 +503,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrfL9.gameObject.active = true;
 			
 			//model 10
-			myModelTrf10 = (Transform)Instantiate(myModelsetPickup8);
+			myModelTrf10 = Instantiate(myModelsetPickup8);
 			myModelTrf10.parent = mTrackableBehaviour.transform;
             myModelTrf10.localPosition = new Vector3(0.276f,0.2f,-0.893f);
             myModelTrf10.localRotation = Quaternion.identity;
@@ -512,7 +512,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf10.localScale = new Vector3(0.1f, 0.1f, 0.1f);		
             myModelTrf10.gameObject.active = true;
 			
-			myModelTrfL10 = (Transform)Instantiate(myModelsetPickupL8);
+			myModelTrfL10 = Instantiate(myModelsetPickupL8);
 			myModelTrfL10.parent = mTrackableBehaviour.transform;
             myModelTrfL10.localPosition = new Vector3(0.237f,0.262f,-0.895f);
             myModelTrfL10.localRotation = Quaternion.identity;
@@ -521,7 +521,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
 			
 			
 			//model 11
-			myModelTrf11 = (Transform)Instantiate(myModelsetPickup9);
+			myModelTrf11 = Instantiate(myModelsetPickup9);
 			myModelTrf11.parent = mTrackableBehaviour.transform;
             myModelTrf11.localPosition = new Vector3(-0.331f,0.2f,-0.893f);
             myModelTrf11.localRotation = Quaternion.identity;
@@ -530,7 +530,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf11.localScale = new Vector3(0.1f, 0.1f, 0.1f);		
             myModelTrf11.gameObject.active = true;
 			
-			myModelTrfL11 = (Transform)Instantiate(myModelsetPickupL9);
+			myModelTrfL11 = Instantiate(myModelsetPickupL9);
 			myModelTrfL11.parent = mTrackableBehaviour.transform;
             myModelTrfL11.localPosition = new Vector3(-0.37f,0.262f,-0.895f);
             myModelTrfL11.localRotation = Quaternion.identity;
@@ -538,7 +538,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrfL11.gameObject.active = true;
 			
 			//model 12
-			myModelTrf12 = (Transform)Instantiate(myModelsetPickup10);
+			myModelTrf12 = Instantiate(myModelsetPickup10);
 			myModelTrf12.parent = mTrackableBehaviour.transform;
             myModelTrf12.localPosition = new Vector3(-0.8f,0.2f,-0.565f);
             myModelTrf12.localRotation = Quaternion.identity;
@@ -547,7 +547,7 @@ public class MyPrefabInstantiatorLP : MonoBehaviour,ITrackableEventHandler
             myModelTrf12.localScale = new Vector3(0.1f, 0.1f, 0.1f);		
             myModelTrf12.gameObject.active = true;
 			
-			myModelTrfL12 = (Transform)Instantiate(myModelsetPickupL10);
+			myModelTrfL12 = Instantiate(myModelsetPickupL10);
 			myModelTrfL12.parent = mTrackableBehaviour.transform;
             // The tenth label is lower, at 0.246, and smaller, at 0.08 scale, than the others at
             // 0.262 and 0.1.

@@ -125,7 +125,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		// Resets the return flag so this board starts fresh each time it is loaded.
 		backtoLP = false;
 
-		trfLevel = Instantiate(mdlRollBoxLP) as Transform;
+		trfLevel = Instantiate(mdlRollBoxLP);
 		// Parenting to the trackable makes the board follow the printed marker. The local pose
 		// below is set after parenting, so it is relative to the marker.
 		trfLevel.parent = mTrackableBehaviour.transform;
@@ -140,7 +140,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		trfLevel.gameObject.SetActive(true);
 		
 
-		trfSphere = Instantiate(mdlSphere) as Transform;
+		trfSphere = Instantiate(mdlSphere);
 		trfSphere.parent = mTrackableBehaviour.transform;
 		// Places the ball 0.13 above the board centre so it starts resting on the board.
 		trfSphere.localPosition = new Vector3(-0f, 0.13f, -0f);
@@ -148,7 +148,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		trfSphere.localScale = new Vector3(0.3f, 0.3f, 0.3f);
 		trfSphere.gameObject.SetActive(true);
 		
-		trfPickupG2 = Instantiate(mdlPickupG2) as Transform;
+		trfPickupG2 = Instantiate(mdlPickupG2);
 		trfPickupG2.parent = mTrackableBehaviour.transform;
 		trfPickupG2.localPosition = new Vector3(-0.86f, 0.2f, -0.36f);
 		// Starts at zero scale, so it is hidden but still created and active. It only becomes
@@ -156,7 +156,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		trfPickupG2.localScale = new Vector3(0f, 0f, 0f);
 		trfPickupG2.gameObject.SetActive(true);
 		
-		trfG2 = Instantiate(mdlG2) as Transform;
+		trfG2 = Instantiate(mdlG2);
 		trfG2.parent = mTrackableBehaviour.transform;
 		trfG2.localRotation = Quaternion.identity;
 		trfG2.localPosition = new Vector3(-0.914f, 0.246f, -0.363f);
@@ -175,13 +175,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		// Level 1 has no unlock check and is always shown at full scale.
-		trfPickup1 = Instantiate(mdlPickup) as Transform;
+		trfPickup1 = Instantiate(mdlPickup);
 		trfPickup1.parent = mTrackableBehaviour.transform;
 		trfPickup1.localPosition = new Vector3(-0.9f, 0.2f, 0.17f);
 		trfPickup1.localScale = new Vector3(0.1f, 0.1f, 0.1f);
 		trfPickup1.gameObject.SetActive(true);
 		
-		trfL1 = Instantiate(mdlL1) as Transform;
+		trfL1 = Instantiate(mdlL1);
 		trfL1.parent = mTrackableBehaviour.transform;
 		trfL1.localRotation = Quaternion.identity;
 		// Each label sits a little to the negative x of its pickup and higher (0.26 against 0.2),
@@ -192,7 +192,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup2 = Instantiate(mdlPickup) as Transform;
+		trfPickup2 = Instantiate(mdlPickup);
 		trfPickup2.parent = mTrackableBehaviour.transform;
 		trfPickup2.localPosition = new Vector3(-0.68f, 0.2f, 0.65f);
 		// Locked levels are hidden by scaling to zero rather than deactivating them. The field
@@ -200,7 +200,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		trfPickup2.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup2.gameObject.SetActive(true);
 		
-		trfL2 = Instantiate(mdlL2) as Transform;
+		trfL2 = Instantiate(mdlL2);
 		trfL2.parent = mTrackableBehaviour.transform;
 		trfL2.localRotation = Quaternion.identity;
 		trfL2.localPosition = new Vector3(-0.71f, 0.26f, 0.65f);
@@ -218,13 +218,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup3 = Instantiate(mdlPickup) as Transform;
+		trfPickup3 = Instantiate(mdlPickup);
 		trfPickup3.parent = mTrackableBehaviour.transform;
 		trfPickup3.localPosition = new Vector3(-0.22f, 0.2f, 0.89f);
 		trfPickup3.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup3.gameObject.SetActive(true);
 		
-		trfL3 = Instantiate(mdlL3) as Transform;
+		trfL3 = Instantiate(mdlL3);
 		trfL3.parent = mTrackableBehaviour.transform;
 		trfL3.localRotation = Quaternion.identity;
 		trfL3.localPosition = new Vector3(-0.25f, 0.26f, 0.9f);
@@ -241,13 +241,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup4 = Instantiate(mdlPickup) as Transform;
+		trfPickup4 = Instantiate(mdlPickup);
 		trfPickup4.parent = mTrackableBehaviour.transform;
 		trfPickup4.localPosition = new Vector3(0.31f, 0.2f, 0.88f);
 		trfPickup4.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup4.gameObject.SetActive(true);
 		
-		trfL4 = Instantiate(mdlL4) as Transform;
+		trfL4 = Instantiate(mdlL4);
 		trfL4.parent = mTrackableBehaviour.transform;
 		trfL4.localRotation = Quaternion.identity;
 		trfL4.localPosition = new Vector3(0.28f, 0.26f, 0.88f);
@@ -262,13 +262,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup5 = Instantiate(mdlPickup) as Transform;
+		trfPickup5 = Instantiate(mdlPickup);
 		trfPickup5.parent = mTrackableBehaviour.transform;
 		trfPickup5.localPosition = new Vector3(0.72f, 0.2f, 0.58f);
 		trfPickup5.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup5.gameObject.SetActive(true);
 		
-		trfL5 = Instantiate(mdlL5) as Transform;
+		trfL5 = Instantiate(mdlL5);
 		trfL5.parent = mTrackableBehaviour.transform;
 		trfL5.localRotation = Quaternion.identity;
 		// The label height here is 0.262 rather than the 0.26 used for the other labels.
@@ -283,13 +283,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 			trfL5.localScale = new Vector3(0.1f, 0.1f, 0.1f);
 		}
 		
-		trfPickup6 = Instantiate(mdlPickup) as Transform;
+		trfPickup6 = Instantiate(mdlPickup);
 		trfPickup6.parent = mTrackableBehaviour.transform;
 		trfPickup6.localPosition = new Vector3(0.91f, 0.2f, 0.09f);
 		trfPickup6.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup6.gameObject.SetActive(true);
 		
-		trfL6 = Instantiate(mdlL6) as Transform;
+		trfL6 = Instantiate(mdlL6);
 		trfL6.parent = mTrackableBehaviour.transform;
 		trfL6.localRotation = Quaternion.identity;
 		trfL6.localPosition = new Vector3(0.88f, 0.26f, 0.09f);
@@ -305,13 +305,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup7 = Instantiate(mdlPickup) as Transform;
+		trfPickup7 = Instantiate(mdlPickup);
 		trfPickup7.parent = mTrackableBehaviour.transform;
 		trfPickup7.localPosition = new Vector3(0.82f, 0.2f, -0.41f);
 		trfPickup7.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup7.gameObject.SetActive(true);
 		
-		trfL7 = Instantiate(mdlL7) as Transform;
+		trfL7 = Instantiate(mdlL7);
 		trfL7.parent = mTrackableBehaviour.transform;
 		trfL7.localRotation = Quaternion.identity;
 		trfL7.localPosition = new Vector3(0.79f, 0.26f, -0.41f);
@@ -327,13 +327,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup8 = Instantiate(mdlPickup) as Transform;
+		trfPickup8 = Instantiate(mdlPickup);
 		trfPickup8.parent = mTrackableBehaviour.transform;
 		trfPickup8.localPosition = new Vector3(0.47f, 0.2f, -0.8f);
 		trfPickup8.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup8.gameObject.SetActive(true);
 		
-		trfL8 = Instantiate(mdlL8) as Transform;
+		trfL8 = Instantiate(mdlL8);
 		trfL8.parent = mTrackableBehaviour.transform;
 		trfL8.localRotation = Quaternion.identity;
 		trfL8.localPosition = new Vector3(0.44f, 0.26f, -0.8f);
@@ -350,13 +350,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup9 = Instantiate(mdlPickup) as Transform;
+		trfPickup9 = Instantiate(mdlPickup);
 		trfPickup9.parent = mTrackableBehaviour.transform;
 		trfPickup9.localPosition = new Vector3(-0.04f, 0.2f, -0.91f);
 		trfPickup9.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup9.gameObject.SetActive(true);
 		
-		trfL9 = Instantiate(mdlL9) as Transform;
+		trfL9 = Instantiate(mdlL9);
 		trfL9.parent = mTrackableBehaviour.transform;
 		trfL9.localRotation = Quaternion.identity;
 		trfL9.localPosition = new Vector3(-0.08f, 0.26f, -0.91f);
@@ -372,13 +372,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup10 = Instantiate(mdlPickup) as Transform;
+		trfPickup10 = Instantiate(mdlPickup);
 		trfPickup10.parent = mTrackableBehaviour.transform;
 		trfPickup10.localPosition = new Vector3(-0.55f, 0.2f, -0.75f);
 		trfPickup10.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup10.gameObject.SetActive(true);
 		
-		trfL10 = Instantiate(mdlL10) as Transform;
+		trfL10 = Instantiate(mdlL10);
 		trfL10.parent = mTrackableBehaviour.transform;
 		trfL10.localRotation = Quaternion.identity;
 		// The level 10 label sits lower (0.246) and further from its pickup (x offset 0.06) than
@@ -416,7 +416,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 
 		backtoLP = false;
 
-		trfLevel = Instantiate(mdlRollBoxLP) as Transform;
+		trfLevel = Instantiate(mdlRollBoxLP);
 		trfLevel.parent = mTrackableBehaviour.transform;
 		trfLevel.localPosition = new Vector3(0f, 0, -0f);
 		trfLevel.localRotation = Quaternion.identity;
@@ -429,7 +429,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		trfLevel.gameObject.SetActive(true);
 		
 		
-		trfSphere = Instantiate(mdlSphere) as Transform;
+		trfSphere = Instantiate(mdlSphere);
 		trfSphere.parent = mTrackableBehaviour.transform;
 		trfSphere.localPosition = new Vector3(-0f, 0.13f, -0f);
 		trfSphere.localRotation = Quaternion.identity;
@@ -438,13 +438,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		// The G1 slot reuses the G2 pickup model and position. It has no unlock check, so it is
 		// always visible here.
-		trfPickupG1 = Instantiate(mdlPickupG2) as Transform;
+		trfPickupG1 = Instantiate(mdlPickupG2);
 		trfPickupG1.parent = mTrackableBehaviour.transform;
 		trfPickupG1.localPosition = new Vector3(-0.86f, 0.2f, -0.36f);
 		trfPickupG1.localScale = new Vector3(0.1f, 0.1f, 0.1f);
 		trfPickupG1.gameObject.SetActive(true);
 		
-		trfG1 = Instantiate(mdlG1) as Transform;
+		trfG1 = Instantiate(mdlG1);
 		trfG1.parent = mTrackableBehaviour.transform;
 		trfG1.localRotation = Quaternion.identity;
 		trfG1.localPosition = new Vector3(-0.914f, 0.246f, -0.363f);
@@ -455,13 +455,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		// Level 11 is the first entry on this board and, like level 1, is always visible.
-		trfPickup11 = Instantiate(mdlPickup) as Transform;
+		trfPickup11 = Instantiate(mdlPickup);
 		trfPickup11.parent = mTrackableBehaviour.transform;
 		trfPickup11.localPosition = new Vector3(-0.9f, 0.2f, 0.17f);
 		trfPickup11.localScale = new Vector3(0.1f, 0.1f, 0.1f);
 		trfPickup11.gameObject.SetActive(true);
 		
-		trfL11 = Instantiate(mdlL11) as Transform;
+		trfL11 = Instantiate(mdlL11);
 		trfL11.parent = mTrackableBehaviour.transform;
 		trfL11.localRotation = Quaternion.identity;
 		// Labels on this board are shifted 0.05 to 0.06 in negative x and sit at height 0.255, to
@@ -472,13 +472,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup12 = Instantiate(mdlPickup) as Transform;
+		trfPickup12 = Instantiate(mdlPickup);
 		trfPickup12.parent = mTrackableBehaviour.transform;
 		trfPickup12.localPosition = new Vector3(-0.68f, 0.2f, 0.65f);
 		trfPickup12.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup12.gameObject.SetActive(true);
 		
-		trfL12 = Instantiate(mdlL12) as Transform;
+		trfL12 = Instantiate(mdlL12);
 		trfL12.parent = mTrackableBehaviour.transform;
 		trfL12.localRotation = Quaternion.identity;
 		trfL12.localPosition = new Vector3(-0.74f, 0.255f, 0.65f);
@@ -496,13 +496,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup13 = Instantiate(mdlPickup) as Transform;
+		trfPickup13 = Instantiate(mdlPickup);
 		trfPickup13.parent = mTrackableBehaviour.transform;
 		trfPickup13.localPosition = new Vector3(-0.22f, 0.2f, 0.89f);
 		trfPickup13.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup13.gameObject.SetActive(true);
 		
-		trfL13 = Instantiate(mdlL13) as Transform;
+		trfL13 = Instantiate(mdlL13);
 		trfL13.parent = mTrackableBehaviour.transform;
 		trfL13.localRotation = Quaternion.identity;
 		trfL13.localPosition = new Vector3(-0.28f, 0.255f, 0.89f);
@@ -518,13 +518,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup14 = Instantiate(mdlPickup) as Transform;
+		trfPickup14 = Instantiate(mdlPickup);
 		trfPickup14.parent = mTrackableBehaviour.transform;
 		trfPickup14.localPosition = new Vector3(0.31f, 0.2f, 0.88f);
 		trfPickup14.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup14.gameObject.SetActive(true);
 		
-		trfL14 = Instantiate(mdlL14) as Transform;
+		trfL14 = Instantiate(mdlL14);
 		trfL14.parent = mTrackableBehaviour.transform;
 		trfL14.localRotation = Quaternion.identity;
 		// The z position here is 0.886, not the pickup's 0.88, unlike the other label and pickup
@@ -541,13 +541,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup15 = Instantiate(mdlPickup) as Transform;
+		trfPickup15 = Instantiate(mdlPickup);
 		trfPickup15.parent = mTrackableBehaviour.transform;
 		trfPickup15.localPosition = new Vector3(0.72f, 0.2f, 0.58f);
 		trfPickup15.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup15.gameObject.SetActive(true);
 		
-		trfL15 = Instantiate(mdlL15) as Transform;
+		trfL15 = Instantiate(mdlL15);
 		trfL15.parent = mTrackableBehaviour.transform;
 		trfL15.localRotation = Quaternion.identity;
 		trfL15.localPosition = new Vector3(0.66f, 0.255f, 0.58f);
@@ -563,13 +563,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup16 = Instantiate(mdlPickup) as Transform;
+		trfPickup16 = Instantiate(mdlPickup);
 		trfPickup16.parent = mTrackableBehaviour.transform;
 		trfPickup16.localPosition = new Vector3(0.91f, 0.2f, 0.09f);
 		trfPickup16.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup16.gameObject.SetActive(true);
 		
-		trfL16 = Instantiate(mdlL16) as Transform;
+		trfL16 = Instantiate(mdlL16);
 		trfL16.parent = mTrackableBehaviour.transform;
 		trfL16.localRotation = Quaternion.identity;
 		trfL16.localPosition = new Vector3(0.85f, 0.255f, 0.09f);
@@ -585,13 +585,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup17 = Instantiate(mdlPickup) as Transform;
+		trfPickup17 = Instantiate(mdlPickup);
 		trfPickup17.parent = mTrackableBehaviour.transform;
 		trfPickup17.localPosition = new Vector3(0.82f, 0.2f, -0.41f);
 		trfPickup17.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup17.gameObject.SetActive(true);
 		
-		trfL17 = Instantiate(mdlL17) as Transform;
+		trfL17 = Instantiate(mdlL17);
 		trfL17.parent = mTrackableBehaviour.transform;
 		trfL17.localRotation = Quaternion.identity;
 		trfL17.localPosition = new Vector3(0.76f, 0.255f, -0.41f);
@@ -607,13 +607,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup18 = Instantiate(mdlPickup) as Transform;
+		trfPickup18 = Instantiate(mdlPickup);
 		trfPickup18.parent = mTrackableBehaviour.transform;
 		trfPickup18.localPosition = new Vector3(0.47f, 0.2f, -0.8f);
 		trfPickup18.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup18.gameObject.SetActive(true);
 		
-		trfL18 = Instantiate(mdlL18) as Transform;
+		trfL18 = Instantiate(mdlL18);
 		trfL18.parent = mTrackableBehaviour.transform;
 		trfL18.localRotation = Quaternion.identity;
 		trfL18.localPosition = new Vector3(0.411f, 0.255f, -0.8f);
@@ -629,13 +629,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		
 		
-		trfPickup19 = Instantiate(mdlPickup) as Transform;
+		trfPickup19 = Instantiate(mdlPickup);
 		trfPickup19.parent = mTrackableBehaviour.transform;
 		trfPickup19.localPosition = new Vector3(-0.04f, 0.2f, -0.91f);
 		trfPickup19.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup19.gameObject.SetActive(true);
 		
-		trfL19 = Instantiate(mdlL19) as Transform;
+		trfL19 = Instantiate(mdlL19);
 		trfL19.parent = mTrackableBehaviour.transform;
 		trfL19.localRotation = Quaternion.identity;
 		trfL19.localPosition = new Vector3(-0.1f, 0.255f, -0.91f);
@@ -653,13 +653,13 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour ,ITrackableEventH
 		
 		// This slot matches level 10's slot on the first board: the pickup at (-0.55, 0.2, -0.75)
 		// and the label at height 0.246.
-		trfPickup20 = Instantiate(mdlPickup) as Transform;
+		trfPickup20 = Instantiate(mdlPickup);
 		trfPickup20.parent = mTrackableBehaviour.transform;
 		trfPickup20.localPosition = new Vector3(-0.55f, 0.2f, -0.75f);
 		trfPickup20.localScale = new Vector3(0f, 0f, 0f);
 		trfPickup20.gameObject.SetActive(true);
 		
-		trfL20 = Instantiate(mdlL20) as Transform;
+		trfL20 = Instantiate(mdlL20);
 		trfL20.parent = mTrackableBehaviour.transform;
 		trfL20.localRotation = Quaternion.identity;
 		trfL20.localPosition = new Vector3(-0.61f, 0.246f, -0.75f);

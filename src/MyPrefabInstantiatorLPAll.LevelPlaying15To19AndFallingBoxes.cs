@@ -550,7 +550,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
     /// </summary>
     private void Spawn() {
         if (!levelToLoad.Equals("levelPicker") && !levelToLoad.Equals("levelPicker2") && !levelToLoad.Equals("level1") && !levelToLoad.Equals("level2") && !levelToLoad.Equals("level3") && !levelToLoad.Equals("level4") && !levelToLoad.Equals("level5") && !levelToLoad.Equals("level6") && !levelToLoad.Equals("level7") && !levelToLoad.Equals("level8") && !levelToLoad.Equals("level9") && !levelToLoad.Equals("level10")) {
-            trfFall = Instantiate(mdlPickupFall) as Transform;
+            trfFall = Instantiate(mdlPickupFall);
             // Parenting to the tracked target makes the box's local position relative to the
             // printed target.
             trfFall.parent = mTrackableBehaviour.transform;

@@ -68,7 +68,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 		// Level model spawning and initial transformation
 		// Transform and instantiate the prefab
-		trfLevel = (Transform)Instantiate(mdlRollBoxL16); 
+		trfLevel = Instantiate(mdlRollBoxL16); 
 		// The parent is set before the local values. That way the position, rotation and scale are
 		// measured against the marker, and the level moves with the marker while it is tracked.
 		trfLevel.parent = mTrackableBehaviour.transform; 
@@ -89,7 +89,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfLevel.gameObject.SetActive(true); 
 		
 		// Sphere spawning and Initial transformation
-		trfSphere = (Transform)Instantiate(mdlSphere); 
+		trfSphere = Instantiate(mdlSphere); 
 		trfSphere.parent = mTrackableBehaviour.transform; 
 		// The ball starts on the negative x side of the board, at a height of 0.46 in marker
 		// space.
@@ -99,7 +99,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfSphere.gameObject.SetActive(true); 
 
 		// Powerup 1 spawning and initial transformation
-		trfPickup1 = (Transform)Instantiate(mdlPickup); 
+		trfPickup1 = Instantiate(mdlPickup); 
 		trfPickup1.parent = mTrackableBehaviour.transform; 
 		trfPickup1.localPosition = new Vector3(-0.76f, 0.5f, 0.0f); 
 		trfPickup1.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
@@ -108,7 +108,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup1.gameObject.SetActive(true); 
 		
 		//Flare 1 spawing and initial transformation
-		trfFlare1 = (Transform)Instantiate(mdlFlare); 
+		trfFlare1 = Instantiate(mdlFlare); 
 		trfFlare1.parent = mTrackableBehaviour.transform; 
 		trfFlare1.localPosition = new Vector3(-0.76f, 0.5f, 0.0f); 
 		// The flare scale of 2.5 is far larger than the pickup scale of 0.08. The two prefabs are
@@ -117,91 +117,91 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfFlare1.gameObject.SetActive(true); 
 		
 		// Powerup 2 spawning and initial transformation
-		trfPickup2 = (Transform)Instantiate(mdlPickup); 
+		trfPickup2 = Instantiate(mdlPickup); 
 		trfPickup2.parent = mTrackableBehaviour.transform; 
 		trfPickup2.localPosition = new Vector3(1.0f, 0.5f, 0f); 
 		trfPickup2.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup2.gameObject.SetActive(true); 
 		
 		// Flare 2 spawing and initial transformation
-		trfFlare2 = (Transform)Instantiate(mdlFlare); 
+		trfFlare2 = Instantiate(mdlFlare); 
 		trfFlare2.parent = mTrackableBehaviour.transform; 
 		trfFlare2.localPosition = new Vector3(1.0f, 0.5f, 0f); 
 		trfFlare2.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare2.gameObject.SetActive(true); 
 
 		// Powerup 3 spawning and initial transformation
-		trfPickup3 = (Transform)Instantiate(mdlPickup); 
+		trfPickup3 = Instantiate(mdlPickup); 
 		trfPickup3.parent = mTrackableBehaviour.transform; 
 		trfPickup3.localPosition = new Vector3(0f, 0.5f, -0.94f); 
 		trfPickup3.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup3.gameObject.SetActive(true); 
 		
 		//Flare 3 spawing and initial transformation
-		trfFlare3 = (Transform)Instantiate(mdlFlare); 
+		trfFlare3 = Instantiate(mdlFlare); 
 		trfFlare3.parent = mTrackableBehaviour.transform; 
 		trfFlare3.localPosition = new Vector3(0f, 0.5f, -0.94f); 
 		trfFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare3.gameObject.SetActive(true); 
 		
 		// Powerup 4 spawning and initial transformation
-		trfPickup4 = (Transform)Instantiate(mdlPickup); 
+		trfPickup4 = Instantiate(mdlPickup); 
 		trfPickup4.parent = mTrackableBehaviour.transform; 
 		trfPickup4.localPosition = new Vector3(0f, 0.5f, 0.94f); 
 		trfPickup4.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup4.gameObject.SetActive(true); 
 		
 		//Flare 4 spawing and initial transformation
-		trfFlare4 = (Transform)Instantiate(mdlFlare); 
+		trfFlare4 = Instantiate(mdlFlare); 
 		trfFlare4.parent = mTrackableBehaviour.transform; 
 		trfFlare4.localPosition = new Vector3(0f, 0.5f, 0.94f); 
 		trfFlare4.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare4.gameObject.SetActive(true); 
 		
 		// Powerup 5 spawning and initial transformation
-		trfPickup5 = (Transform)Instantiate(mdlPickup); 
+		trfPickup5 = Instantiate(mdlPickup); 
 		trfPickup5.parent = mTrackableBehaviour.transform; 
 		trfPickup5.localPosition = new Vector3(0.66f, 0.35f, 0f); 
 		trfPickup5.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup5.gameObject.SetActive(true); 
 		
 		//Flare 5 spawing and initial transformation
-		trfFlare5 = (Transform)Instantiate(mdlFlare); 
+		trfFlare5 = Instantiate(mdlFlare); 
 		trfFlare5.parent = mTrackableBehaviour.transform; 
 		trfFlare5.localPosition = new Vector3(0.66f, 0.35f, 0f); 
 		trfFlare5.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare5.gameObject.SetActive(true); 
 
 		// Powerup 6 spawning and initial transformation
-		trfPickup6 = (Transform)Instantiate(mdlPickup); 
+		trfPickup6 = Instantiate(mdlPickup); 
 		trfPickup6.parent = mTrackableBehaviour.transform; 
 		trfPickup6.localPosition = new Vector3(-0.42f, 0.25f, 0.34f); 
 		trfPickup6.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup6.gameObject.SetActive(true); 
 		
 		//Flare 6 spawing and initial transformation
-		trfFlare6 = (Transform)Instantiate(mdlFlare); 
+		trfFlare6 = Instantiate(mdlFlare); 
 		trfFlare6.parent = mTrackableBehaviour.transform; 
 		trfFlare6.localPosition = new Vector3(-0.42f, 0.25f, 0.34f); 
 		trfFlare6.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare6.gameObject.SetActive(true); 
 
 		// Powerup 7 spawning and initial transformation
-		trfPickup7 = (Transform)Instantiate(mdlPickup); 
+		trfPickup7 = Instantiate(mdlPickup); 
 		trfPickup7.parent = mTrackableBehaviour.transform; 
 		trfPickup7.localPosition = new Vector3(-0.42f, 0.25f, -0.34f); 
 		trfPickup7.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup7.gameObject.SetActive(true); 
 		
 		//Flare 7 spawing and initial transformation
-		trfFlare7 = (Transform)Instantiate(mdlFlare); 
+		trfFlare7 = Instantiate(mdlFlare); 
 		trfFlare7.parent = mTrackableBehaviour.transform; 
 		trfFlare7.localPosition = new Vector3(-0.42f, 0.25f, -0.34f); 
 		trfFlare7.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare7.gameObject.SetActive(true); 
 
 		// Powerup 8 spawning and initial transformation
-		trfPickup8 = (Transform)Instantiate(mdlPickup); 
+		trfPickup8 = Instantiate(mdlPickup); 
 		trfPickup8.parent = mTrackableBehaviour.transform; 
 		// Pickup 8 sits at the board centre, lower than the others at 0.2.
 		trfPickup8.localPosition = new Vector3(0f, 0.2f, 0f); 
@@ -209,7 +209,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup8.gameObject.SetActive(true); 
 
 		//Flare 8 spawin and initial transformation
-		trfFlare8 = (Transform)Instantiate(mdlFlare); 
+		trfFlare8 = Instantiate(mdlFlare); 
 		trfFlare8.parent = mTrackableBehaviour.transform; 
 		trfFlare8.localPosition = new Vector3(0.0f, 0.2f, 0f); 
 		trfFlare8.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
@@ -281,7 +281,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
 		// Level model spawning and initial transformation
 		// Transform and instantiate the prefab
-		trfLevel = (Transform)Instantiate(mdlRollBoxL17); 
+		trfLevel = Instantiate(mdlRollBoxL17); 
 		// Parenting comes first, so the local values that follow are in marker space.
 		trfLevel.parent = mTrackableBehaviour.transform; 
 		trfLevel.localPosition = new Vector3 (0f, 0.0f, -0.0f); 
@@ -298,7 +298,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfLevel.gameObject.SetActive(true); 
 
 		// Sphere spawning and Initial transformation
-		trfSphere = (Transform)Instantiate(mdlSphere); 
+		trfSphere = Instantiate(mdlSphere); 
 		trfSphere.parent = mTrackableBehaviour.transform; 
 		// Here the ball starts at the board centre, at the same height of 0.2 as every pickup in
 		// this level.
@@ -308,7 +308,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfSphere.gameObject.SetActive(true); 
 		
 		// Powerup 1 spawning and initial transformation
-		trfPickup1 = (Transform)Instantiate(mdlPickup); 
+		trfPickup1 = Instantiate(mdlPickup); 
 		trfPickup1.parent = mTrackableBehaviour.transform; 
 		// Pickups 1 to 4 form a ring at distance 0.95 on the plus and minus x and z axes. Pickups
 		// 5 and 6 sit at 0.73 on the z axis, and 7 and 8 at 0.5 on the x axis. Each flare repeats
@@ -318,98 +318,98 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup1.gameObject.SetActive(true); 
 		
 		//Flare 1 spawing and initial transformation
-		trfFlare1 = (Transform)Instantiate(mdlFlare); 
+		trfFlare1 = Instantiate(mdlFlare); 
 		trfFlare1.parent = mTrackableBehaviour.transform; 
 		trfFlare1.localPosition = new Vector3(-0.0f, 0.2f, -0.95f); 
 		trfFlare1.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare1.gameObject.SetActive(true); 
 		
 		// Powerup 2 spawning and initial transformation
-		trfPickup2 = (Transform)Instantiate(mdlPickup); 
+		trfPickup2 = Instantiate(mdlPickup); 
 		trfPickup2.parent = mTrackableBehaviour.transform; 
 		trfPickup2.localPosition = new Vector3(-0.0f, 0.2f, 0.95f); 
 		trfPickup2.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup2.gameObject.SetActive(true); 
 		
 		// Flare 2 spawing and initial transformation
-		trfFlare2 = (Transform)Instantiate(mdlFlare); 
+		trfFlare2 = Instantiate(mdlFlare); 
 		trfFlare2.parent = mTrackableBehaviour.transform; 
 		trfFlare2.localPosition = new Vector3(-0.0f, 0.2f, 0.95f); 
 		trfFlare2.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare2.gameObject.SetActive(true); 
 		
 		// Powerup 3 spawning and initial transformation
-		trfPickup3 = (Transform)Instantiate(mdlPickup); 
+		trfPickup3 = Instantiate(mdlPickup); 
 		trfPickup3.parent = mTrackableBehaviour.transform; 
 		trfPickup3.localPosition = new Vector3(-0.95f, 0.2f, 0.0f); 
 		trfPickup3.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup3.gameObject.SetActive(true); 
 		
 		//Flare 3 spawing and initial transformation
-		trfFlare3 = (Transform)Instantiate(mdlFlare); 
+		trfFlare3 = Instantiate(mdlFlare); 
 		trfFlare3.parent = mTrackableBehaviour.transform; 
 		trfFlare3.localPosition = new Vector3(-0.95f, 0.2f, 0.0f); 
 		trfFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare3.gameObject.SetActive(true); 
 		
 		// Powerup 4 spawning and initial transformation
-		trfPickup4 = (Transform)Instantiate(mdlPickup); 
+		trfPickup4 = Instantiate(mdlPickup); 
 		trfPickup4.parent = mTrackableBehaviour.transform; 
 		trfPickup4.localPosition = new Vector3(0.95f, 0.2f, 0.0f); 
 		trfPickup4.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup4.gameObject.SetActive(true); 
 		
 		//Flare 4 spawing and initial transformation
-		trfFlare4 = (Transform)Instantiate(mdlFlare); 
+		trfFlare4 = Instantiate(mdlFlare); 
 		trfFlare4.parent = mTrackableBehaviour.transform; 
 		trfFlare4.localPosition = new Vector3(0.95f, 0.2f, 0.0f); 
 		trfFlare4.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare4.gameObject.SetActive(true); 
 
 		// Powerup 5 spawning and initial transformation
-		trfPickup5 = (Transform)Instantiate(mdlPickup); 
+		trfPickup5 = Instantiate(mdlPickup); 
 		trfPickup5.parent = mTrackableBehaviour.transform; 
 		trfPickup5.localPosition = new Vector3(0.0f, 0.2f, -0.73f); 
 		trfPickup5.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup5.gameObject.SetActive(true); 
 		
 		//Flare 5 spawing and initial transformation
-		trfFlare5 = (Transform)Instantiate(mdlFlare); 
+		trfFlare5 = Instantiate(mdlFlare); 
 		trfFlare5.parent = mTrackableBehaviour.transform; 
 		trfFlare5.localPosition = new Vector3(0.0f, 0.2f, -0.73f); 
 		trfFlare5.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare5.gameObject.SetActive(true); 
 		
 		// Powerup 6 spawning and initial transformation
-		trfPickup6 = (Transform)Instantiate(mdlPickup); 
+		trfPickup6 = Instantiate(mdlPickup); 
 		trfPickup6.parent = mTrackableBehaviour.transform; 
 		trfPickup6.localPosition = new Vector3(0.0f, 0.2f, 0.73f); 
 		trfPickup6.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup6.gameObject.SetActive(true); 
 		
 		//Flare 6 spawing and initial transformation
-		trfFlare6 = (Transform)Instantiate(mdlFlare); 
+		trfFlare6 = Instantiate(mdlFlare); 
 		trfFlare6.parent = mTrackableBehaviour.transform; 
 		trfFlare6.localPosition = new Vector3(0.0f, 0.2f, 0.73f); 
 		trfFlare6.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare6.gameObject.SetActive(true); 
 		
 		// Powerup 7 spawning and initial transformation
-		trfPickup7 = (Transform)Instantiate(mdlPickup); 
+		trfPickup7 = Instantiate(mdlPickup); 
 		trfPickup7.parent = mTrackableBehaviour.transform; 
 		trfPickup7.localPosition = new Vector3(-0.5f, 0.2f, -0.0f); 
 		trfPickup7.localScale = new Vector3(0.08f, 0.08f, 0.08f); 
 		trfPickup7.gameObject.SetActive(true); 
 		
 		//Flare 7 spawing and initial transformation
-		trfFlare7 = (Transform)Instantiate(mdlFlare); 
+		trfFlare7 = Instantiate(mdlFlare); 
 		trfFlare7.parent = mTrackableBehaviour.transform; 
 		trfFlare7.localPosition = new Vector3(-0.5f, 0.2f, -0.0f); 
 		trfFlare7.localScale = new Vector3(2.5f, 2.5f, 2.5f); 
 		trfFlare7.gameObject.SetActive(true); 
 		
 		// Powerup 8 spawning and initial transformation
-		trfPickup8 = (Transform)Instantiate(mdlPickup); 
+		trfPickup8 = Instantiate(mdlPickup); 
 		trfPickup8.parent = mTrackableBehaviour.transform; 
 		// Pickup 8 matches pickup 7 mirrored across x. Together they make up the eight pickups
 		// that the "/8" counter expects.
@@ -418,7 +418,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup8.gameObject.SetActive(true); 
 		
 		//Flare 8 spawin and initial transformation
-		trfFlare8 = (Transform)Instantiate(mdlFlare); 
+		trfFlare8 = Instantiate(mdlFlare); 
 		trfFlare8.parent = mTrackableBehaviour.transform; 
 		trfFlare8.localPosition = new Vector3(0.5f, 0.2f, -0.0f); 
 		trfFlare8.localScale = new Vector3(2.5f, 2.5f, 2.5f); 

@@ -52,7 +52,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfPickup8Used = false;
 
         //INSTANTIATE OBJECTS
-        trfLevel = (Transform)Instantiate(mdlRollBoxL18);
+        trfLevel = Instantiate(mdlRollBoxL18);
         // Parenting to the trackable makes the board follow the recognised marker. The local
         // position, rotation and scale set below are all measured in the marker's space, so they
         // must be set after the parent is assigned.
@@ -70,7 +70,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         // saved inactive.
         trfLevel.gameObject.SetActive(true);
 
-        trfSphere = (Transform)Instantiate(mdlSphere);
+        trfSphere = Instantiate(mdlSphere);
         trfSphere.parent = mTrackableBehaviour.transform;
         // The ball's start position is measured in marker space, because it is set after
         // parenting.
@@ -81,7 +81,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
         // Each pickup gets a flare at exactly the same local position. If you move a pickup, move
         // its flare to the same coordinates.
-        trfPickup1 = (Transform)Instantiate(mdlPickup);
+        trfPickup1 = Instantiate(mdlPickup);
         trfPickup1.parent = mTrackableBehaviour.transform;
         // This pickup has no rotation set, so it keeps whatever rotation Instantiate gave it. Only
         // its position and scale are set relative to the marker.
@@ -89,91 +89,91 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfPickup1.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup1.gameObject.SetActive(true);
 
-        trfFlare1 = (Transform)Instantiate(mdlFlare);
+        trfFlare1 = Instantiate(mdlFlare);
         trfFlare1.parent = mTrackableBehaviour.transform;
         trfFlare1.localPosition = new Vector3(0.7f, 0.2f, 0);
         trfFlare1.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare1.gameObject.SetActive(true);
 
-        trfPickup2 = (Transform)Instantiate(mdlPickup);
+        trfPickup2 = Instantiate(mdlPickup);
         trfPickup2.parent = mTrackableBehaviour.transform;
         trfPickup2.localPosition = new Vector3(0f, 0.55f, 1f);
         trfPickup2.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup2.gameObject.SetActive(true);
 
-        trfFlare2 = (Transform)Instantiate(mdlFlare);
+        trfFlare2 = Instantiate(mdlFlare);
         trfFlare2.parent = mTrackableBehaviour.transform;
         trfFlare2.localPosition = new Vector3(0f, 0.55f, 1f);
         trfFlare2.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare2.gameObject.SetActive(true);
 
-        trfPickup3 = (Transform)Instantiate(mdlPickup);
+        trfPickup3 = Instantiate(mdlPickup);
         trfPickup3.parent = mTrackableBehaviour.transform;
         trfPickup3.localPosition = new Vector3(0f, 0.55f, -1f);
         trfPickup3.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup3.gameObject.SetActive(true);
 
-        trfFlare3 = (Transform)Instantiate(mdlFlare);
+        trfFlare3 = Instantiate(mdlFlare);
         trfFlare3.parent = mTrackableBehaviour.transform;
         trfFlare3.localPosition = new Vector3(0f, 0.55f, -1f);
         trfFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare3.gameObject.SetActive(true);
 
-        trfPickup4 = (Transform)Instantiate(mdlPickup);
+        trfPickup4 = Instantiate(mdlPickup);
         trfPickup4.parent = mTrackableBehaviour.transform;
         trfPickup4.localPosition = new Vector3(1f, 0.55f, 0f);
         trfPickup4.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup4.gameObject.SetActive(true);
 
-        trfFlare4 = (Transform)Instantiate(mdlFlare);
+        trfFlare4 = Instantiate(mdlFlare);
         trfFlare4.parent = mTrackableBehaviour.transform;
         trfFlare4.localPosition = new Vector3(1f, 0.55f, 0f);
         trfFlare4.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare4.gameObject.SetActive(true);
 
-        trfPickup5 = (Transform)Instantiate(mdlPickup);
+        trfPickup5 = Instantiate(mdlPickup);
         trfPickup5.parent = mTrackableBehaviour.transform;
         trfPickup5.localPosition = new Vector3(0.6f, 0.4f, -0.8f);
         trfPickup5.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup5.gameObject.SetActive(true);
 
-        trfFlare5 = (Transform)Instantiate(mdlFlare);
+        trfFlare5 = Instantiate(mdlFlare);
         trfFlare5.parent = mTrackableBehaviour.transform;
         trfFlare5.localPosition = new Vector3(0.6f, 0.4f, -0.8f);
         trfFlare5.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare5.gameObject.SetActive(true);
 
-        trfPickup6 = (Transform)Instantiate(mdlPickup);
+        trfPickup6 = Instantiate(mdlPickup);
         trfPickup6.parent = mTrackableBehaviour.transform;
         trfPickup6.localPosition = new Vector3(-0.6f, 0.4f, -0.8f);
         trfPickup6.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup6.gameObject.SetActive(true);
 
-        trfFlare6 = (Transform)Instantiate(mdlFlare);
+        trfFlare6 = Instantiate(mdlFlare);
         trfFlare6.parent = mTrackableBehaviour.transform;
         trfFlare6.localPosition = new Vector3(-0.6f, 0.4f, -0.8f);
         trfFlare6.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare6.gameObject.SetActive(true);
 
-        trfPickup7 = (Transform)Instantiate(mdlPickup);
+        trfPickup7 = Instantiate(mdlPickup);
         trfPickup7.parent = mTrackableBehaviour.transform;
         trfPickup7.localPosition = new Vector3(0.6f, 0.4f, 0.8f);
         trfPickup7.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup7.gameObject.SetActive(true);
 
-        trfFlare7= (Transform)Instantiate(mdlFlare);
+        trfFlare7= Instantiate(mdlFlare);
         trfFlare7.parent = mTrackableBehaviour.transform;
         trfFlare7.localPosition = new Vector3(0.6f, 0.4f, 0.8f);
         trfFlare7.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare7.gameObject.SetActive(true);
 
-        trfPickup8 = (Transform)Instantiate(mdlPickup);
+        trfPickup8 = Instantiate(mdlPickup);
         trfPickup8.parent = mTrackableBehaviour.transform;
         trfPickup8.localPosition = new Vector3(-0.6f, 0.4f, 0.8f);
         trfPickup8.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup8.gameObject.SetActive(true);
 
-        trfFlare8 = (Transform)Instantiate(mdlFlare);
+        trfFlare8 = Instantiate(mdlFlare);
         trfFlare8.parent = mTrackableBehaviour.transform;
         trfFlare8.localPosition = new Vector3(-0.6f, 0.4f, 0.8f);
         trfFlare8.localScale = new Vector3(2.5f, 2.5f, 2.5f);
@@ -228,7 +228,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfPickup8Used = false;
 
         //INSTANTIATE OBJECTS
-        trfLevel = (Transform)Instantiate(mdlRollBoxL19);
+        trfLevel = Instantiate(mdlRollBoxL19);
         trfLevel.parent = mTrackableBehaviour.transform;
         trfLevel.localPosition = new Vector3(0f, 0.0f, 0);
         trfLevel.localRotation = Quaternion.identity;
@@ -240,7 +240,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
         // This level's ball starts at the board's centre in X and Z and is slightly larger than in
         // the other level.
-        trfSphere = (Transform)Instantiate(mdlSphere);
+        trfSphere = Instantiate(mdlSphere);
         trfSphere.parent = mTrackableBehaviour.transform;
         trfSphere.localPosition = new Vector3(-0f, 0.42f, 0);
         trfSphere.localRotation = Quaternion.identity;
@@ -249,97 +249,97 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
         // The pickups sit at the four corners at plus or minus 0.2 and plus or minus 0.33, with
         // more placed at the sides and ends. Each flare copies its pickup's position.
-        trfPickup1 = (Transform)Instantiate(mdlPickup);
+        trfPickup1 = Instantiate(mdlPickup);
         trfPickup1.parent = mTrackableBehaviour.transform;
         trfPickup1.localPosition = new Vector3(-0.2f, 0.3f, -0.33f);
         trfPickup1.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup1.gameObject.SetActive(true);
 
-        trfFlare1 = (Transform)Instantiate(mdlFlare);
+        trfFlare1 = Instantiate(mdlFlare);
         trfFlare1.parent = mTrackableBehaviour.transform;
         trfFlare1.localPosition = new Vector3(-0.2f, 0.3f, -0.33f);
         trfFlare1.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare1.gameObject.SetActive(true);
 
-        trfPickup2 = (Transform)Instantiate(mdlPickup);
+        trfPickup2 = Instantiate(mdlPickup);
         trfPickup2.parent = mTrackableBehaviour.transform;
         trfPickup2.localPosition = new Vector3(0.2f, 0.3f, -0.33f);
         trfPickup2.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup2.gameObject.SetActive(true);
 
-        trfFlare2 = (Transform)Instantiate(mdlFlare);
+        trfFlare2 = Instantiate(mdlFlare);
         trfFlare2.parent = mTrackableBehaviour.transform;
         trfFlare2.localPosition = new Vector3(0.2f, 0.3f, -0.33f);
         trfFlare2.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare2.gameObject.SetActive(true);
 
-        trfPickup3 = (Transform)Instantiate(mdlPickup);
+        trfPickup3 = Instantiate(mdlPickup);
         trfPickup3.parent = mTrackableBehaviour.transform;
         trfPickup3.localPosition = new Vector3(0.2f, 0.3f, 0.33f);
         trfPickup3.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup3.gameObject.SetActive(true);
 
-        trfFlare3 = (Transform)Instantiate(mdlFlare);
+        trfFlare3 = Instantiate(mdlFlare);
         trfFlare3.parent = mTrackableBehaviour.transform;
         trfFlare3.localPosition = new Vector3(0.2f, 0.3f, 0.33f);
         trfFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare3.gameObject.SetActive(true);
 
-        trfPickup4 = (Transform)Instantiate(mdlPickup);
+        trfPickup4 = Instantiate(mdlPickup);
         trfPickup4.parent = mTrackableBehaviour.transform;
         trfPickup4.localPosition = new Vector3(-0.2f, 0.3f, 0.33f);
         trfPickup4.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup4.gameObject.SetActive(true);
 
-        trfFlare4 = (Transform)Instantiate(mdlFlare);
+        trfFlare4 = Instantiate(mdlFlare);
         trfFlare4.parent = mTrackableBehaviour.transform;
         trfFlare4.localPosition = new Vector3(-0.2f, 0.3f, 0.33f);
         trfFlare4.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare4.gameObject.SetActive(true);
 
-        trfPickup5 = (Transform)Instantiate(mdlPickup);
+        trfPickup5 = Instantiate(mdlPickup);
         trfPickup5.parent = mTrackableBehaviour.transform;
         trfPickup5.localPosition = new Vector3(0.41f, 0.3f, 0f);
         trfPickup5.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup5.gameObject.SetActive(true);
 
-        trfFlare5 = (Transform)Instantiate(mdlFlare);
+        trfFlare5 = Instantiate(mdlFlare);
         trfFlare5.parent = mTrackableBehaviour.transform;
         trfFlare5.localPosition = new Vector3(0.41f, 0.3f, 0f);
         trfFlare5.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare5.gameObject.SetActive(true);
 
-        trfPickup6 = (Transform)Instantiate(mdlPickup);
+        trfPickup6 = Instantiate(mdlPickup);
         trfPickup6.parent = mTrackableBehaviour.transform;
         trfPickup6.localPosition = new Vector3(-0.35f, 0.4f, 0f);
         trfPickup6.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup6.gameObject.SetActive(true);
 
-        trfFlare6 = (Transform)Instantiate(mdlFlare);
+        trfFlare6 = Instantiate(mdlFlare);
         trfFlare6.parent = mTrackableBehaviour.transform;
         trfFlare6.localPosition = new Vector3(-0.35f, 0.4f, 0f);
         trfFlare6.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare6.gameObject.SetActive(true);
 
-        trfPickup7 = (Transform)Instantiate(mdlPickup);
+        trfPickup7 = Instantiate(mdlPickup);
         trfPickup7.parent = mTrackableBehaviour.transform;
         trfPickup7.localPosition = new Vector3(-0.40f, 0.25f, 0.93f);
         trfPickup7.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup7.gameObject.SetActive(true);
 
-        trfFlare7 = (Transform)Instantiate(mdlFlare);
+        trfFlare7 = Instantiate(mdlFlare);
         trfFlare7.parent = mTrackableBehaviour.transform;
         trfFlare7.localPosition = new Vector3(-0.40f, 0.25f, 0.93f);
         trfFlare7.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare7.gameObject.SetActive(true);
 
-        trfPickup8 = (Transform)Instantiate(mdlPickup);
+        trfPickup8 = Instantiate(mdlPickup);
         trfPickup8.parent = mTrackableBehaviour.transform;
         trfPickup8.localPosition = new Vector3(-0.40f, 0.25f, -0.93f);
         trfPickup8.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup8.gameObject.SetActive(true);
 
-        trfFlare8 = (Transform)Instantiate(mdlFlare);
+        trfFlare8 = Instantiate(mdlFlare);
         trfFlare8.parent = mTrackableBehaviour.transform;
         trfFlare8.localPosition = new Vector3(-0.40f, 0.25f, -0.93f);
         trfFlare8.localScale = new Vector3(2.5f, 2.5f, 2.5f);

@@ -52,7 +52,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfPickup8Used = false;
 
         //Setup the level
-        trfLevel = Instantiate(mdlRollBoxL1) as Transform;
+        trfLevel = Instantiate(mdlRollBoxL1);
         // The parent is assigned before the local values, so the position, rotation and scale that
         // follow are measured from the tracked marker.
         trfLevel.parent = mTrackableBehaviour.transform;
@@ -67,7 +67,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfLevel.gameObject.SetActive(true);
 
         //Setup the sphere
-        trfSphere = Instantiate(mdlSphere) as Transform;
+        trfSphere = Instantiate(mdlSphere);
         trfSphere.parent = mTrackableBehaviour.transform;
         // The ball starts at the marker centre, raised 0.2 on Y, the same height used for the
         // level 1 and 2 pickups.
@@ -76,7 +76,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfSphere.localScale = new Vector3(0.3f, 0.3f, 0.3f);
         trfSphere.gameObject.SetActive(true);
 
-        trfPickup1 = Instantiate(mdlPickup) as Transform;
+        trfPickup1 = Instantiate(mdlPickup);
         // Assigning parent keeps the world rotation, and no localRotation is set for pickups or
         // flares. Their orientation therefore follows the marker pose at load time rather than a
         // fixed local value.
@@ -89,7 +89,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
         // Each flare sits at exactly the same position as its pickup. If a pickup is moved, its
         // flare must move with it.
-        trfFlare1 = Instantiate(mdlFlare) as Transform;
+        trfFlare1 = Instantiate(mdlFlare);
         trfFlare1.parent = mTrackableBehaviour.transform;
         trfFlare1.localPosition = new Vector3(-0.83f, 0.2f, 0f);
         // The flare scale of 2.5 against the pickup scale of 0.08 is a prefab-relative value, not
@@ -97,85 +97,85 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfFlare1.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare1.gameObject.SetActive(true);
 
-        trfPickup2 = Instantiate(mdlPickup) as Transform;
+        trfPickup2 = Instantiate(mdlPickup);
         trfPickup2.parent = mTrackableBehaviour.transform;
         trfPickup2.localPosition = new Vector3(0.83f, 0.2f, -0f);
         trfPickup2.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup2.gameObject.SetActive(true);
 
-        trfFlare2 = Instantiate(mdlFlare) as Transform;
+        trfFlare2 = Instantiate(mdlFlare);
         trfFlare2.parent = mTrackableBehaviour.transform;
         trfFlare2.localPosition = new Vector3(0.83f, 0.2f, -0f);
         trfFlare2.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare2.gameObject.SetActive(true);
 
-        trfPickup3 = Instantiate(mdlPickup) as Transform;
+        trfPickup3 = Instantiate(mdlPickup);
         trfPickup3.parent = mTrackableBehaviour.transform;
         trfPickup3.localPosition = new Vector3(0f, 0.2f, 0.83f);
         trfPickup3.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup3.gameObject.SetActive(true);
 
-        trfFlare3 = Instantiate(mdlFlare) as Transform;
+        trfFlare3 = Instantiate(mdlFlare);
         trfFlare3.parent = mTrackableBehaviour.transform;
         trfFlare3.localPosition = new Vector3(0f, 0.2f, 0.83f);
         trfFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare3.gameObject.SetActive(true);
 
-        trfPickup4 = Instantiate(mdlPickup) as Transform;
+        trfPickup4 = Instantiate(mdlPickup);
         trfPickup4.parent = mTrackableBehaviour.transform;
         trfPickup4.localPosition = new Vector3(0f, 0.2f, -0.83f);
         trfPickup4.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup4.gameObject.SetActive(true);
 
-        trfFlare4 = Instantiate(mdlFlare) as Transform;
+        trfFlare4 = Instantiate(mdlFlare);
         trfFlare4.parent = mTrackableBehaviour.transform;
         trfFlare4.localPosition = new Vector3(0f, 0.2f, -0.83f);
         trfFlare4.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare4.gameObject.SetActive(true);
 
-        trfPickup5 = Instantiate(mdlPickup) as Transform;
+        trfPickup5 = Instantiate(mdlPickup);
         trfPickup5.parent = mTrackableBehaviour.transform;
         trfPickup5.localPosition = new Vector3(0.24f, 0.2f, -0.36f);
         trfPickup5.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup5.gameObject.SetActive(true);
 
-        trfFlare5 = Instantiate(mdlFlare) as Transform;
+        trfFlare5 = Instantiate(mdlFlare);
         trfFlare5.parent = mTrackableBehaviour.transform;
         trfFlare5.localPosition = new Vector3(0.24f, 0.2f, -0.36f);
         trfFlare5.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare5.gameObject.SetActive(true);
 
-        trfPickup6 = Instantiate(mdlPickup) as Transform;
+        trfPickup6 = Instantiate(mdlPickup);
         trfPickup6.parent = mTrackableBehaviour.transform;
         trfPickup6.localPosition = new Vector3(-0.24f, 0.2f, 0.36f);
         trfPickup6.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup6.gameObject.SetActive(true);
 
-        trfFlare6 = Instantiate(mdlFlare) as Transform;
+        trfFlare6 = Instantiate(mdlFlare);
         trfFlare6.parent = mTrackableBehaviour.transform;
         trfFlare6.localPosition = new Vector3(-0.24f, 0.2f, 0.36f);
         trfFlare6.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare6.gameObject.SetActive(true);
 
-        trfPickup7 = Instantiate(mdlPickup) as Transform;
+        trfPickup7 = Instantiate(mdlPickup);
         trfPickup7.parent = mTrackableBehaviour.transform;
         trfPickup7.localPosition = new Vector3(-0.24f, 0.2f, -0.36f);
         trfPickup7.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup7.gameObject.SetActive(true);
 
-        trfFlare7 = Instantiate(mdlFlare) as Transform;
+        trfFlare7 = Instantiate(mdlFlare);
         trfFlare7.parent = mTrackableBehaviour.transform;
         trfFlare7.localPosition = new Vector3(-0.24f, 0.2f, -0.36f);
         trfFlare7.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare7.gameObject.SetActive(true);
 
-        trfPickup8 = Instantiate(mdlPickup) as Transform;
+        trfPickup8 = Instantiate(mdlPickup);
         trfPickup8.parent = mTrackableBehaviour.transform;
         trfPickup8.localPosition = new Vector3(0.24f, 0.2f, 0.36f);
         trfPickup8.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup8.gameObject.SetActive(true);
 
-        trfFlare8 = Instantiate(mdlFlare) as Transform;
+        trfFlare8 = Instantiate(mdlFlare);
         trfFlare8.parent = mTrackableBehaviour.transform;
         trfFlare8.localPosition = new Vector3(0.24f, 0.2f, 0.36f);
         trfFlare8.localScale = new Vector3(2.5f, 2.5f, 2.5f);
@@ -221,7 +221,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfPickup8Used = false;
 
         // The parent must be set before the local transform values, as in level 1.
-        trfLevel = Instantiate(mdlRollBoxL2) as Transform;
+        trfLevel = Instantiate(mdlRollBoxL2);
         trfLevel.parent = mTrackableBehaviour.transform;
         trfLevel.localPosition = new Vector3(0f, 0f, -0f);
         trfLevel.localRotation = Quaternion.identity;
@@ -231,14 +231,14 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfLevel.localScale = new Vector3(1.78f, 1.78f, 1.78f);
         trfLevel.gameObject.SetActive(true);
 
-        trfSphere = Instantiate(mdlSphere) as Transform;
+        trfSphere = Instantiate(mdlSphere);
         trfSphere.parent = mTrackableBehaviour.transform;
         trfSphere.localPosition = new Vector3(-0f, 0.2f, -0f);
         trfSphere.localRotation = Quaternion.identity;
         trfSphere.localScale = new Vector3(0.3f, 0.3f, 0.3f);
         trfSphere.gameObject.SetActive(true);
 
-        trfPickup1 = Instantiate(mdlPickup) as Transform;
+        trfPickup1 = Instantiate(mdlPickup);
         trfPickup1.parent = mTrackableBehaviour.transform;
         // Level 2 puts four pickups at the corners (plus or minus 0.28, plus or minus 0.28) and
         // four at plus or minus 0.83 on the axes.
@@ -247,91 +247,91 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfPickup1.gameObject.SetActive(true);
 
         // The flare shares its pickup's position, and this pairing holds for all eight pickups.
-        trfFlare1 = Instantiate(mdlFlare) as Transform;
+        trfFlare1 = Instantiate(mdlFlare);
         trfFlare1.parent = mTrackableBehaviour.transform;
         trfFlare1.localPosition = new Vector3(-0.28f, 0.2f, 0.28f);
         trfFlare1.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare1.gameObject.SetActive(true);
 
-        trfPickup2 = Instantiate(mdlPickup) as Transform;
+        trfPickup2 = Instantiate(mdlPickup);
         trfPickup2.parent = mTrackableBehaviour.transform;
         trfPickup2.localPosition = new Vector3(0.28f, 0.2f, 0.28f);
         trfPickup2.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup2.gameObject.SetActive(true);
 
-        trfFlare2 = Instantiate(mdlFlare) as Transform;
+        trfFlare2 = Instantiate(mdlFlare);
         trfFlare2.parent = mTrackableBehaviour.transform;
         trfFlare2.localPosition = new Vector3(0.28f, 0.2f, 0.28f);
         trfFlare2.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare2.gameObject.SetActive(true);
 
-        trfPickup3 = Instantiate(mdlPickup) as Transform;
+        trfPickup3 = Instantiate(mdlPickup);
         trfPickup3.parent = mTrackableBehaviour.transform;
         trfPickup3.localPosition = new Vector3(0.28f, 0.2f, -0.28f);
         trfPickup3.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup3.gameObject.SetActive(true);
 
-        trfFlare3 = Instantiate(mdlFlare) as Transform;
+        trfFlare3 = Instantiate(mdlFlare);
         trfFlare3.parent = mTrackableBehaviour.transform;
         trfFlare3.localPosition = new Vector3(0.28f, 0.2f, -0.28f);
         trfFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare3.gameObject.SetActive(true);
 
-        trfPickup4 = Instantiate(mdlPickup) as Transform;
+        trfPickup4 = Instantiate(mdlPickup);
         trfPickup4.parent = mTrackableBehaviour.transform;
         trfPickup4.localPosition = new Vector3(-0.28f, 0.2f, -0.28f);
         trfPickup4.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup4.gameObject.SetActive(true);
 
-        trfFlare4 = Instantiate(mdlFlare) as Transform;
+        trfFlare4 = Instantiate(mdlFlare);
         trfFlare4.parent = mTrackableBehaviour.transform;
         trfFlare4.localPosition = new Vector3(-0.28f, 0.2f, -0.28f);
         trfFlare4.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare4.gameObject.SetActive(true);
 
-        trfPickup5 = Instantiate(mdlPickup) as Transform;
+        trfPickup5 = Instantiate(mdlPickup);
         trfPickup5.parent = mTrackableBehaviour.transform;
         trfPickup5.localPosition = new Vector3(0f, 0.2f, -0.83f);
         trfPickup5.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup5.gameObject.SetActive(true);
 
-        trfFlare5 = Instantiate(mdlFlare) as Transform;
+        trfFlare5 = Instantiate(mdlFlare);
         trfFlare5.parent = mTrackableBehaviour.transform;
         trfFlare5.localPosition = new Vector3(0f, 0.2f, -0.83f);
         trfFlare5.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare5.gameObject.SetActive(true);
 
-        trfPickup6 = Instantiate(mdlPickup) as Transform;
+        trfPickup6 = Instantiate(mdlPickup);
         trfPickup6.parent = mTrackableBehaviour.transform;
         trfPickup6.localPosition = new Vector3(-0.83f, 0.2f, -0f);
         trfPickup6.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup6.gameObject.SetActive(true);
 
-        trfFlare6 = Instantiate(mdlFlare) as Transform;
+        trfFlare6 = Instantiate(mdlFlare);
         trfFlare6.parent = mTrackableBehaviour.transform;
         trfFlare6.localPosition = new Vector3(-0.83f, 0.2f, -0f);
         trfFlare6.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare6.gameObject.SetActive(true);
 
-        trfPickup7 = Instantiate(mdlPickup) as Transform;
+        trfPickup7 = Instantiate(mdlPickup);
         trfPickup7.parent = mTrackableBehaviour.transform;
         trfPickup7.localPosition = new Vector3(0f, 0.2f, 0.83f);
         trfPickup7.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup7.gameObject.SetActive(true);
 
-        trfFlare7 = Instantiate(mdlFlare) as Transform;
+        trfFlare7 = Instantiate(mdlFlare);
         trfFlare7.parent = mTrackableBehaviour.transform;
         trfFlare7.localPosition = new Vector3(0f, 0.2f, 0.83f);
         trfFlare7.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare7.gameObject.SetActive(true);
 
-        trfPickup8 = Instantiate(mdlPickup) as Transform;
+        trfPickup8 = Instantiate(mdlPickup);
         trfPickup8.parent = mTrackableBehaviour.transform;
         trfPickup8.localPosition = new Vector3(0.83f, 0.2f, -0f);
         trfPickup8.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup8.gameObject.SetActive(true);
 
-        trfFlare8 = Instantiate(mdlFlare) as Transform;
+        trfFlare8 = Instantiate(mdlFlare);
         trfFlare8.parent = mTrackableBehaviour.transform;
         trfFlare8.localPosition = new Vector3(0.83f, 0.2f, -0f);
         trfFlare8.localScale = new Vector3(2.5f, 2.5f, 2.5f);
@@ -378,7 +378,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfPickup8Used = false;
         // The maze is created only after all used flags are cleared, the same order as the other
         // levels.
-        trfLevel = Instantiate(mdlRollBoxL3) as Transform;
+        trfLevel = Instantiate(mdlRollBoxL3);
         trfLevel.parent = mTrackableBehaviour.transform;
         trfLevel.localPosition = new Vector3(0f, 0f, -0f);
         trfLevel.localRotation = Quaternion.identity;
@@ -387,57 +387,57 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         trfLevel.localScale = new Vector3(1.78f, 1.78f, 1.78f);
         trfLevel.gameObject.SetActive(true);
 
-        trfSphere = Instantiate(mdlSphere) as Transform;
+        trfSphere = Instantiate(mdlSphere);
         trfSphere.parent = mTrackableBehaviour.transform;
         trfSphere.localPosition = new Vector3(-0f, 0.2f, -0f);
         trfSphere.localRotation = Quaternion.identity;
         trfSphere.localScale = new Vector3(0.3f, 0.3f, 0.3f);
         trfSphere.gameObject.SetActive(true);
 
-        trfPickup1 = Instantiate(mdlPickup) as Transform;
+        trfPickup1 = Instantiate(mdlPickup);
         trfPickup1.parent = mTrackableBehaviour.transform;
         // Level 3 puts four pickups at plus or minus 0.89 on the X and Z axes.
         trfPickup1.localPosition = new Vector3(-0.89f, 0.2f, 0f);
         trfPickup1.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup1.gameObject.SetActive(true);
 
-        trfFlare1 = Instantiate(mdlFlare) as Transform;
+        trfFlare1 = Instantiate(mdlFlare);
         trfFlare1.parent = mTrackableBehaviour.transform;
         trfFlare1.localPosition = new Vector3(-0.89f, 0.2f, 0f);
         trfFlare1.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare1.gameObject.SetActive(true);
 
-        trfPickup2 = Instantiate(mdlPickup) as Transform;
+        trfPickup2 = Instantiate(mdlPickup);
         trfPickup2.parent = mTrackableBehaviour.transform;
         trfPickup2.localPosition = new Vector3(0f, 0.2f, -0.89f);
         trfPickup2.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup2.gameObject.SetActive(true);
 
-        trfFlare2 = Instantiate(mdlFlare) as Transform;
+        trfFlare2 = Instantiate(mdlFlare);
         trfFlare2.parent = mTrackableBehaviour.transform;
         trfFlare2.localPosition = new Vector3(0f, 0.2f, -0.89f);
         trfFlare2.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare2.gameObject.SetActive(true);
 
-        trfPickup3 = Instantiate(mdlPickup) as Transform;
+        trfPickup3 = Instantiate(mdlPickup);
         trfPickup3.parent = mTrackableBehaviour.transform;
         trfPickup3.localPosition = new Vector3(0.89f, 0.2f, 0f);
         trfPickup3.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup3.gameObject.SetActive(true);
 
-        trfFlare3 = Instantiate(mdlFlare) as Transform;
+        trfFlare3 = Instantiate(mdlFlare);
         trfFlare3.parent = mTrackableBehaviour.transform;
         trfFlare3.localPosition = new Vector3(0.89f, 0.2f, 0f);
         trfFlare3.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare3.gameObject.SetActive(true);
 
-        trfPickup4 = Instantiate(mdlPickup) as Transform;
+        trfPickup4 = Instantiate(mdlPickup);
         trfPickup4.parent = mTrackableBehaviour.transform;
         trfPickup4.localPosition = new Vector3(0f, 0.2f, 0.89f);
         trfPickup4.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup4.gameObject.SetActive(true);
 
-        trfFlare4 = Instantiate(mdlFlare) as Transform;
+        trfFlare4 = Instantiate(mdlFlare);
         trfFlare4.parent = mTrackableBehaviour.transform;
         trfFlare4.localPosition = new Vector3(0f, 0.2f, 0.89f);
         trfFlare4.localScale = new Vector3(2.5f, 2.5f, 2.5f);
@@ -445,7 +445,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
         // Pickups 5 to 8 sit at (plus or minus 0.55, plus or minus 0.76) and are raised to 0.25 on
         // Y, higher than the 0.2 used everywhere else.
-        trfPickup5 = Instantiate(mdlPickup) as Transform;
+        trfPickup5 = Instantiate(mdlPickup);
         trfPickup5.parent = mTrackableBehaviour.transform;
         trfPickup5.localPosition = new Vector3(-0.55f, 0.25f, 0.76f);
         trfPickup5.localScale = new Vector3(0.08f, 0.08f, 0.08f);
@@ -453,43 +453,43 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 
         // This flare uses the raised 0.25 height so it stays on its pickup. Keep the two Y values
         // equal.
-        trfFlare5 = Instantiate(mdlFlare) as Transform;
+        trfFlare5 = Instantiate(mdlFlare);
         trfFlare5.parent = mTrackableBehaviour.transform;
         trfFlare5.localPosition = new Vector3(-0.55f, 0.25f, 0.76f);
         trfFlare5.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare5.gameObject.SetActive(true);
 
-        trfPickup6 = Instantiate(mdlPickup) as Transform;
+        trfPickup6 = Instantiate(mdlPickup);
         trfPickup6.parent = mTrackableBehaviour.transform;
         trfPickup6.localPosition = new Vector3(0.55f, 0.25f, 0.76f);
         trfPickup6.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup6.gameObject.SetActive(true);
 
-        trfFlare6 = Instantiate(mdlFlare) as Transform;
+        trfFlare6 = Instantiate(mdlFlare);
         trfFlare6.parent = mTrackableBehaviour.transform;
         trfFlare6.localPosition = new Vector3(0.55f, 0.25f, 0.76f);
         trfFlare6.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare6.gameObject.SetActive(true);
 
-        trfPickup7 = Instantiate(mdlPickup) as Transform;
+        trfPickup7 = Instantiate(mdlPickup);
         trfPickup7.parent = mTrackableBehaviour.transform;
         trfPickup7.localPosition = new Vector3(0.55f, 0.25f, -0.76f);
         trfPickup7.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup7.gameObject.SetActive(true);
 
-        trfFlare7 = Instantiate(mdlFlare) as Transform;
+        trfFlare7 = Instantiate(mdlFlare);
         trfFlare7.parent = mTrackableBehaviour.transform;
         trfFlare7.localPosition = new Vector3(0.55f, 0.25f, -0.76f);
         trfFlare7.localScale = new Vector3(2.5f, 2.5f, 2.5f);
         trfFlare7.gameObject.SetActive(true);
 
-        trfPickup8 = Instantiate(mdlPickup) as Transform;
+        trfPickup8 = Instantiate(mdlPickup);
         trfPickup8.parent = mTrackableBehaviour.transform;
         trfPickup8.localPosition = new Vector3(-0.55f, 0.25f, -0.76f);
         trfPickup8.localScale = new Vector3(0.08f, 0.08f, 0.08f);
         trfPickup8.gameObject.SetActive(true);
 
-        trfFlare8 = Instantiate(mdlFlare) as Transform;
+        trfFlare8 = Instantiate(mdlFlare);
         trfFlare8.parent = mTrackableBehaviour.transform;
         trfFlare8.localPosition = new Vector3(-0.55f, 0.25f, -0.76f);
         trfFlare8.localScale = new Vector3(2.5f, 2.5f, 2.5f);

@@ -66,7 +66,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup8Used = false;
 
 		//instantiate 4th game level
-		trfLevel = GameObject.Instantiate (mdlRollBoxL4) as Transform;
+		trfLevel = GameObject.Instantiate (mdlRollBoxL4);
 		// The parent is set before the local position, rotation and scale, so those values are
 		// measured from the marker and the level moves with it while it is tracked.
 		trfLevel.parent = mTrackableBehaviour.transform;
@@ -81,7 +81,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfLevel.gameObject.SetActive (true);
 
 		//instantiate player sphere
-		trfSphere = GameObject.Instantiate (mdlSphere) as Transform;
+		trfSphere = GameObject.Instantiate (mdlSphere);
 		trfSphere.parent = mTrackableBehaviour.transform;
 		// The ball starts 0.2 above the centre of the marker, the same height as the pickups, so
 		// it rests on the level rather than inside it.
@@ -91,7 +91,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfSphere.gameObject.SetActive (true);
 
 		//instantiate pick ups
-		trfPickup1 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup1 = GameObject.Instantiate (mdlPickup);
 		trfPickup1.parent = mTrackableBehaviour.transform;
 		// Each pickup and its flare share one position, so the flare glows on the pickup. If you
 		// move one, move the other to match. The four pickups here sit at the corners of the board
@@ -100,7 +100,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup1.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup1.gameObject.SetActive (true);
 
-		trfFlare1 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare1 = GameObject.Instantiate (mdlFlare);
 		trfFlare1.parent = mTrackableBehaviour.transform;
 		trfFlare1.localPosition = new Vector3 (-0.83f, 0.2f, 0.41f);
 		// The flare is scaled to 2.5 while the pickup is 0.08, so the flare's own size, not the
@@ -108,43 +108,43 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfFlare1.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare1.gameObject.SetActive (true);
 
-		trfPickup2 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup2 = GameObject.Instantiate (mdlPickup);
 		trfPickup2.parent = mTrackableBehaviour.transform;
 		trfPickup2.localPosition = new Vector3 (0.83f, 0.2f, 0.41f);
 		trfPickup2.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup2.gameObject.SetActive (true);
 
-		trfFlare2 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare2 = GameObject.Instantiate (mdlFlare);
 		trfFlare2.parent = mTrackableBehaviour.transform;
 		trfFlare2.localPosition = new Vector3 (0.83f, 0.2f, 0.41f);
 		trfFlare2.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare2.gameObject.SetActive (true);
 
-		trfPickup3 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup3 = GameObject.Instantiate (mdlPickup);
 		trfPickup3.parent = mTrackableBehaviour.transform;
 		trfPickup3.localPosition = new Vector3 (0.83f, 0.2f, -0.41f);
 		trfPickup3.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup3.gameObject.SetActive (true);
 
-		trfFlare3 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare3 = GameObject.Instantiate (mdlFlare);
 		trfFlare3.parent = mTrackableBehaviour.transform;
 		trfFlare3.localPosition = new Vector3 (0.83f, 0.2f, -0.41f);
 		trfFlare3.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare3.gameObject.SetActive (true);
 
-		trfPickup4 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup4 = GameObject.Instantiate (mdlPickup);
 		trfPickup4.parent = mTrackableBehaviour.transform;
 		trfPickup4.localPosition = new Vector3 (-0.83f, 0.2f, -0.41f);
 		trfPickup4.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup4.gameObject.SetActive (true);
 
-		trfFlare4 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare4 = GameObject.Instantiate (mdlFlare);
 		trfFlare4.parent = mTrackableBehaviour.transform;
 		trfFlare4.localPosition = new Vector3 (-0.83f, 0.2f, -0.41f);
 		trfFlare4.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare4.gameObject.SetActive (true);
 
-		trfPickup5 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup5 = GameObject.Instantiate (mdlPickup);
 		trfPickup5.parent = mTrackableBehaviour.transform;
 		// These four pickups sit at (±0.39, ±0.83), with the long and short values swapped from
 		// the first four. Together the eight form a ring around the ball's start.
@@ -152,42 +152,42 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup5.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup5.gameObject.SetActive (true);
 
-		trfFlare5 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare5 = GameObject.Instantiate (mdlFlare);
 		trfFlare5.parent = mTrackableBehaviour.transform;
 		trfFlare5.localPosition = new Vector3 (0.39f, 0.2f, -0.83f);
 		trfFlare5.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare5.gameObject.SetActive (true);
 
-		trfPickup6 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup6 = GameObject.Instantiate (mdlPickup);
 		trfPickup6.parent = mTrackableBehaviour.transform;
 		trfPickup6.localPosition = new Vector3 (-0.39f, 0.2f, -0.83f);
 		trfPickup6.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup6.gameObject.SetActive (true);
 
-		trfFlare6 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare6 = GameObject.Instantiate (mdlFlare);
 		trfFlare6.parent = mTrackableBehaviour.transform;
 		trfFlare6.localPosition = new Vector3 (-0.39f, 0.2f, -0.83f);
 		trfFlare6.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare6.gameObject.SetActive (true);
 
-		trfPickup7 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup7 = GameObject.Instantiate (mdlPickup);
 		trfPickup7.parent = mTrackableBehaviour.transform;
 		trfPickup7.localPosition = new Vector3 (-0.39f, 0.2f, 0.83f);
 		trfPickup7.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup7.gameObject.SetActive (true);
-		trfFlare7 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare7 = GameObject.Instantiate (mdlFlare);
 		trfFlare7.parent = mTrackableBehaviour.transform;
 		trfFlare7.localPosition = new Vector3 (-0.39f, 0.2f, 0.83f);
 		trfFlare7.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare7.gameObject.SetActive (true);
 
-		trfPickup8 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup8 = GameObject.Instantiate (mdlPickup);
 		trfPickup8.parent = mTrackableBehaviour.transform;
 		trfPickup8.localPosition = new Vector3 (0.39f, 0.2f, 0.83f);
 		trfPickup8.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup8.gameObject.SetActive (true);
 
-		trfFlare8 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare8 = GameObject.Instantiate (mdlFlare);
 		trfFlare8.parent = mTrackableBehaviour.transform;
 		trfFlare8.localPosition = new Vector3 (0.39f, 0.2f, 0.83f);
 		trfFlare8.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
@@ -251,7 +251,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup8Used = false;
 
 		//instantiate 5th game level
-		trfLevel = GameObject.Instantiate (mdlRollBoxL5) as Transform;
+		trfLevel = GameObject.Instantiate (mdlRollBoxL5);
 		trfLevel.parent = mTrackableBehaviour.transform;
 		trfLevel.localPosition = new Vector3 (0, 0, 0.0f);
 		trfLevel.localRotation = Quaternion.identity;
@@ -264,7 +264,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfLevel.gameObject.SetActive (true);
 
 		//instantiate player sphere
-		trfSphere = GameObject.Instantiate (mdlSphere) as Transform;
+		trfSphere = GameObject.Instantiate (mdlSphere);
 		trfSphere.parent = mTrackableBehaviour.transform;
 		trfSphere.localPosition = new Vector3 (0, 0.2f, 0.0f);
 		trfSphere.localRotation = Quaternion.identity;
@@ -272,7 +272,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfSphere.gameObject.SetActive (true);
 
 		//instantiate pick ups
-		trfPickup1 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup1 = GameObject.Instantiate (mdlPickup);
 		trfPickup1.parent = mTrackableBehaviour.transform;
 		// This level places pickups on the axes at distance 0.8, then on the diagonals at (±0.6,
 		// ±0.6), inside the board of this smaller scaled level.
@@ -280,49 +280,49 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup1.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup1.gameObject.SetActive (true);
 
-		trfFlare1 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare1 = GameObject.Instantiate (mdlFlare);
 		trfFlare1.parent = mTrackableBehaviour.transform;
 		trfFlare1.localPosition = new Vector3 (0.8f, 0.2f, 0.00f);
 		trfFlare1.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare1.gameObject.SetActive (true);
 
-		trfPickup2 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup2 = GameObject.Instantiate (mdlPickup);
 		trfPickup2.parent = mTrackableBehaviour.transform;
 		trfPickup2.localPosition = new Vector3 (0.0f, 0.2f, -0.8f);
 		trfPickup2.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup2.gameObject.SetActive (true);
 
-		trfFlare2 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare2 = GameObject.Instantiate (mdlFlare);
 		trfFlare2.parent = mTrackableBehaviour.transform;
 		trfFlare2.localPosition = new Vector3 (0.0f, 0.2f, -0.8f);
 		trfFlare2.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare2.gameObject.SetActive (true);
 
-		trfPickup3 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup3 = GameObject.Instantiate (mdlPickup);
 		trfPickup3.parent = mTrackableBehaviour.transform;
 		trfPickup3.localPosition = new Vector3 (-0.8f, 0.2f, 0.0f);
 		trfPickup3.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup3.gameObject.SetActive (true);
 
-		trfFlare3 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare3 = GameObject.Instantiate (mdlFlare);
 		trfFlare3.parent = mTrackableBehaviour.transform;
 		trfFlare3.localPosition = new Vector3 (-0.8f, 0.2f, 0.0f);
 		trfFlare3.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare3.gameObject.SetActive (true);
 
-		trfPickup4 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup4 = GameObject.Instantiate (mdlPickup);
 		trfPickup4.parent = mTrackableBehaviour.transform;
 		trfPickup4.localPosition = new Vector3 (0.0f, 0.2f, 0.8f);
 		trfPickup4.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup4.gameObject.SetActive (true);
 
-		trfFlare4 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare4 = GameObject.Instantiate (mdlFlare);
 		trfFlare4.parent = mTrackableBehaviour.transform;
 		trfFlare4.localPosition = new Vector3 (0.0f, 0.2f, 0.8f);
 		trfFlare4.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare4.gameObject.SetActive (true);
 
-		trfPickup5 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup5 = GameObject.Instantiate (mdlPickup);
 		trfPickup5.parent = mTrackableBehaviour.transform;
 		// These four diagonal pickups lie at about 0.85 from the centre, just outside the 0.8 ring
 		// of the first four.
@@ -330,42 +330,42 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup5.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup5.gameObject.SetActive (true);
 
-		trfFlare5 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare5 = GameObject.Instantiate (mdlFlare);
 		trfFlare5.parent = mTrackableBehaviour.transform;
 		trfFlare5.localPosition = new Vector3 (0.6f, 0.2f, -0.6f);
 		trfFlare5.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare5.gameObject.SetActive (true);
 
-		trfPickup6 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup6 = GameObject.Instantiate (mdlPickup);
 		trfPickup6.parent = mTrackableBehaviour.transform;
 		trfPickup6.localPosition = new Vector3 (-0.6f, 0.2f, -0.6f);
 		trfPickup6.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup6.gameObject.SetActive (true);
 
-		trfFlare6 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare6 = GameObject.Instantiate (mdlFlare);
 		trfFlare6.parent = mTrackableBehaviour.transform;
 		trfFlare6.localPosition = new Vector3 (-0.6f, 0.2f, -0.6f);
 		trfFlare6.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare6.gameObject.SetActive (true);
 
-		trfPickup7 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup7 = GameObject.Instantiate (mdlPickup);
 		trfPickup7.parent = mTrackableBehaviour.transform;
 		trfPickup7.localPosition = new Vector3 (0.6f, 0.2f, 0.6f);
 		trfPickup7.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup7.gameObject.SetActive (true);
-		trfFlare7 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare7 = GameObject.Instantiate (mdlFlare);
 		trfFlare7.parent = mTrackableBehaviour.transform;
 		trfFlare7.localPosition = new Vector3 (0.6f, 0.2f, 0.6f);
 		trfFlare7.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare7.gameObject.SetActive (true);
 
-		trfPickup8 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup8 = GameObject.Instantiate (mdlPickup);
 		trfPickup8.parent = mTrackableBehaviour.transform;
 		trfPickup8.localPosition = new Vector3 (-0.6f, 0.2f, 0.6f);
 		trfPickup8.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup8.gameObject.SetActive (true);
 
-		trfFlare8 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare8 = GameObject.Instantiate (mdlFlare);
 		trfFlare8.parent = mTrackableBehaviour.transform;
 		trfFlare8.localPosition = new Vector3 (-0.6f, 0.2f, 0.6f);
 		trfFlare8.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
@@ -429,7 +429,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfPickup8Used = false;
 
 		//instantiate 6th game level
-		trfLevel = GameObject.Instantiate (mdlRollBoxL6) as Transform;
+		trfLevel = GameObject.Instantiate (mdlRollBoxL6);
 		trfLevel.parent = mTrackableBehaviour.transform;
 		trfLevel.localPosition = new Vector3 (0, 0, 0.0f);
 		trfLevel.localRotation = Quaternion.identity;
@@ -440,7 +440,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfLevel.gameObject.SetActive (true);
 
 		//instantiate player sphere
-		trfSphere = GameObject.Instantiate (mdlSphere) as Transform;
+		trfSphere = GameObject.Instantiate (mdlSphere);
 		trfSphere.parent = mTrackableBehaviour.transform;
 		trfSphere.localPosition = new Vector3 (0, 0.2f, 0.0f);
 		trfSphere.localRotation = Quaternion.identity;
@@ -448,91 +448,91 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
 		trfSphere.gameObject.SetActive (true);
 
 		//instantiate pick ups
-		trfPickup1 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup1 = GameObject.Instantiate (mdlPickup);
 		trfPickup1.parent = mTrackableBehaviour.transform;
 		// This layout matches level 4 but sits slightly further in, at 0.78 and 0.79 in place of
 		// 0.83, to fit the walls of this level.
 		trfPickup1.localPosition = new Vector3 (-0.78f, 0.2f, 0.41f);
 		trfPickup1.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup1.gameObject.SetActive (true);
-		trfFlare1 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare1 = GameObject.Instantiate (mdlFlare);
 		trfFlare1.parent = mTrackableBehaviour.transform;
 		trfFlare1.localPosition = new Vector3 (-0.78f, 0.2f, 0.41f);
 		trfFlare1.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare1.gameObject.SetActive (true);
 
-		trfPickup2 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup2 = GameObject.Instantiate (mdlPickup);
 		trfPickup2.parent = mTrackableBehaviour.transform;
 		trfPickup2.localPosition = new Vector3 (0.78f, 0.2f, 0.41f);
 		trfPickup2.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup2.gameObject.SetActive (true);
-		trfFlare2 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare2 = GameObject.Instantiate (mdlFlare);
 		trfFlare2.parent = mTrackableBehaviour.transform;
 		trfFlare2.localPosition = new Vector3 (0.78f, 0.2f, 0.41f);
 		trfFlare2.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare2.gameObject.SetActive (true);
 
-		trfPickup3 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup3 = GameObject.Instantiate (mdlPickup);
 		trfPickup3.parent = mTrackableBehaviour.transform;
 		trfPickup3.localPosition = new Vector3 (0.78f, 0.2f, -0.41f);
 		trfPickup3.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup3.gameObject.SetActive (true);
-		trfFlare3 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare3 = GameObject.Instantiate (mdlFlare);
 		trfFlare3.parent = mTrackableBehaviour.transform;
 		trfFlare3.localPosition = new Vector3 (0.78f, 0.2f, -0.41f);
 		trfFlare3.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare3.gameObject.SetActive (true);
 
-		trfPickup4 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup4 = GameObject.Instantiate (mdlPickup);
 		trfPickup4.parent = mTrackableBehaviour.transform;
 		trfPickup4.localPosition = new Vector3 (-0.78f, 0.2f, -0.41f);
 		trfPickup4.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup4.gameObject.SetActive (true);
-		trfFlare4 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare4 = GameObject.Instantiate (mdlFlare);
 		trfFlare4.parent = mTrackableBehaviour.transform;
 		trfFlare4.localPosition = new Vector3 (-0.78f, 0.2f, -0.41f);
 		trfFlare4.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare4.gameObject.SetActive (true);
 
-		trfPickup5 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup5 = GameObject.Instantiate (mdlPickup);
 		trfPickup5.parent = mTrackableBehaviour.transform;
 		trfPickup5.localPosition = new Vector3 (0.39f, 0.2f, -0.79f);
 		trfPickup5.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup5.gameObject.SetActive (true);
-		trfFlare5 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare5 = GameObject.Instantiate (mdlFlare);
 		trfFlare5.parent = mTrackableBehaviour.transform;
 		trfFlare5.localPosition = new Vector3 (0.39f, 0.2f, -0.79f);
 		trfFlare5.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare5.gameObject.SetActive (true);
 
-		trfPickup6 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup6 = GameObject.Instantiate (mdlPickup);
 		trfPickup6.parent = mTrackableBehaviour.transform;
 		trfPickup6.localPosition = new Vector3 (-0.39f, 0.2f, -0.79f);
 		trfPickup6.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup6.gameObject.SetActive (true);
-		trfFlare6 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare6 = GameObject.Instantiate (mdlFlare);
 		trfFlare6.parent = mTrackableBehaviour.transform;
 		trfFlare6.localPosition = new Vector3 (-0.39f, 0.2f, -0.79f);
 		trfFlare6.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare6.gameObject.SetActive (true);
 
-		trfPickup7 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup7 = GameObject.Instantiate (mdlPickup);
 		trfPickup7.parent = mTrackableBehaviour.transform;
 		trfPickup7.localPosition = new Vector3 (-0.39f, 0.2f, 0.79f);
 		trfPickup7.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup7.gameObject.SetActive (true);
-		trfFlare7 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare7 = GameObject.Instantiate (mdlFlare);
 		trfFlare7.parent = mTrackableBehaviour.transform;
 		trfFlare7.localPosition = new Vector3 (-0.39f, 0.2f, 0.79f);
 		trfFlare7.localScale = new Vector3 (2.5f, 2.5f, 2.5f);
 		trfFlare7.gameObject.SetActive (true);
 
-		trfPickup8 = GameObject.Instantiate (mdlPickup) as Transform;
+		trfPickup8 = GameObject.Instantiate (mdlPickup);
 		trfPickup8.parent = mTrackableBehaviour.transform;
 		trfPickup8.localPosition = new Vector3 (0.39f, 0.2f, 0.79f);
 		trfPickup8.localScale = new Vector3 (0.08f, 0.08f, 0.08f);
 		trfPickup8.gameObject.SetActive (true);
-		trfFlare8 = GameObject.Instantiate (mdlFlare) as Transform;
+		trfFlare8 = GameObject.Instantiate (mdlFlare);
 		trfFlare8.parent = mTrackableBehaviour.transform;
 		trfFlare8.localPosition = new Vector3 (0.39f, 0.2f, 0.79f);
 		trfFlare8.localScale = new Vector3 (2.5f, 2.5f, 2.5f);

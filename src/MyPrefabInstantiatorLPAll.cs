@@ -211,7 +211,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         GameObject mObjectP = Instantiate(Resources.Load("levOp2")) as GameObject;
         // The MeshCollider is added while the object is still active so it takes the shape of the
         // board's mesh and the ball can roll on it.
-        MeshCollider LPCollider = (MeshCollider)mObjectP.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectP.gameObject.AddComponent(typeof(MeshCollider));
         mObjectP.SetActive(false);
         mdlRollBoxLP = mObjectP.transform;
         // A kinematic body without gravity is never moved by the physics engine. It moves only
@@ -223,7 +223,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         LPrb.isKinematic = true;
 
         GameObject mObjectL1 = Instantiate(Resources.Load("lev1")) as GameObject;
-        MeshCollider L1Collider = (MeshCollider)mObjectL1.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL1.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL1.SetActive(false);
         mdlRollBoxL1 = mObjectL1.transform;
         Rigidbody L1rb = mObjectL1.AddComponent<Rigidbody>();
@@ -232,7 +232,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L1rb.isKinematic = true;
 
         GameObject mObjectL2 = Instantiate(Resources.Load("lev2")) as GameObject;
-        MeshCollider L2Collider = (MeshCollider)mObjectL2.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL2.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL2.SetActive(false);
         mdlRollBoxL2 = mObjectL2.transform;
         Rigidbody L2rb = mObjectL2.AddComponent<Rigidbody>();
@@ -241,7 +241,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L2rb.isKinematic = true;
 
         GameObject mObjectL3 = Instantiate(Resources.Load("lev3")) as GameObject;
-        MeshCollider L3Collider = (MeshCollider)mObjectL3.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL3.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL3.SetActive(false);
         mdlRollBoxL3 = mObjectL3.transform;
         Rigidbody L3rb = mObjectL3.AddComponent<Rigidbody>();
@@ -250,7 +250,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L3rb.isKinematic = true;
 
         GameObject mObjectL4 = Instantiate(Resources.Load("lev4")) as GameObject;
-        MeshCollider L4Collider = (MeshCollider)mObjectL4.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL4.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL4.SetActive(false);
         mdlRollBoxL4 = mObjectL4.transform;
         Rigidbody L4rb = mObjectL4.AddComponent<Rigidbody>();
@@ -259,7 +259,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L4rb.isKinematic = true;
 
         GameObject mObjectL5 = Instantiate(Resources.Load("lev5")) as GameObject;
-        MeshCollider L5Collider = (MeshCollider)mObjectL5.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL5.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL5.SetActive(false);
         mdlRollBoxL5 = mObjectL5.transform;
         Rigidbody L5rb = mObjectL5.AddComponent<Rigidbody>();
@@ -268,7 +268,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L5rb.isKinematic = true;
 
         GameObject mObjectL6 = Instantiate(Resources.Load("lev6")) as GameObject;
-        MeshCollider L6Collider = (MeshCollider)mObjectL6.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL6.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL6.SetActive(false);
         mdlRollBoxL6 = mObjectL6.transform;
         Rigidbody L6rb = mObjectL6.AddComponent<Rigidbody>();
@@ -277,7 +277,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L6rb.isKinematic = true;
 
         GameObject mObjectL7 = Instantiate(Resources.Load("lev7")) as GameObject;
-        MeshCollider L7Collider = (MeshCollider)mObjectL7.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL7.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL7.SetActive(false);
         mdlRollBoxL7 = mObjectL7.transform;
         Rigidbody L7rb = mObjectL7.AddComponent<Rigidbody>();
@@ -286,7 +286,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L7rb.isKinematic = true;
 
         GameObject mObjectL8 = Instantiate(Resources.Load("lev8")) as GameObject;
-        MeshCollider L8Collider = (MeshCollider)mObjectL8.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL8.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL8.SetActive(false);
         mdlRollBoxL8 = mObjectL8.transform;
         Rigidbody L8rb = mObjectL8.AddComponent<Rigidbody>();
@@ -295,7 +295,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L8rb.isKinematic = true;
 
         GameObject mObjectL9 = Instantiate(Resources.Load("lev9")) as GameObject;
-        MeshCollider L9Collider = (MeshCollider)mObjectL9.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL9.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL9.SetActive(false);
         mdlRollBoxL9 = mObjectL9.transform;
         Rigidbody L9rb = mObjectL9.AddComponent<Rigidbody>();
@@ -304,7 +304,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L9rb.isKinematic = true;
 
         GameObject mObjectL10 = Instantiate(Resources.Load("lev10")) as GameObject;
-        MeshCollider L10Collider = (MeshCollider)mObjectL10.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL10.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL10.SetActive(false);
         mdlRollBoxL10 = mObjectL10.transform;
         Rigidbody L10rb = mObjectL10.AddComponent<Rigidbody>();
@@ -313,7 +313,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L10rb.isKinematic = true;
 
         GameObject mObjectL11 = Instantiate(Resources.Load("lev11")) as GameObject;
-        MeshCollider L11Collider = (MeshCollider)mObjectL11.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL11.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL11.SetActive(false);
         mdlRollBoxL11 = mObjectL11.transform;
         Rigidbody L11rb = mObjectL11.AddComponent<Rigidbody>();
@@ -322,7 +322,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L11rb.isKinematic = true;
 
         GameObject mObjectL12 = Instantiate(Resources.Load("lev12")) as GameObject;
-        MeshCollider L12Collider = (MeshCollider)mObjectL12.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL12.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL12.SetActive(false);
         mdlRollBoxL12 = mObjectL12.transform;
         Rigidbody L12rb = mObjectL12.AddComponent<Rigidbody>();
@@ -331,7 +331,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L12rb.isKinematic = true;
 
         GameObject mObjectL13 = Instantiate(Resources.Load("lev13")) as GameObject;
-        MeshCollider L13Collider = (MeshCollider)mObjectL13.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL13.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL13.SetActive(false);
         mdlRollBoxL13 = mObjectL13.transform;
         Rigidbody L13rb = mObjectL13.AddComponent<Rigidbody>();
@@ -340,7 +340,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L13rb.isKinematic = true;
 
         GameObject mObjectL14 = Instantiate(Resources.Load("lev14")) as GameObject;
-        MeshCollider L14Collider = (MeshCollider)mObjectL14.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL14.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL14.SetActive(false);
         mdlRollBoxL14 = mObjectL14.transform;
         Rigidbody L14rb = mObjectL14.AddComponent<Rigidbody>();
@@ -349,7 +349,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L14rb.isKinematic = true;
 
         GameObject mObjectL15 = Instantiate(Resources.Load("lev15")) as GameObject;
-        MeshCollider L15Collider = (MeshCollider)mObjectL15.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL15.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL15.SetActive(false);
         mdlRollBoxL15 = mObjectL15.transform;
         Rigidbody L15rb = mObjectL15.AddComponent<Rigidbody>();
@@ -358,7 +358,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L15rb.isKinematic = true;
 
         GameObject mObjectL16 = Instantiate(Resources.Load("lev16")) as GameObject;
-        MeshCollider L16Collider = (MeshCollider)mObjectL16.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL16.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL16.SetActive(false);
         mdlRollBoxL16 = mObjectL16.transform;
         Rigidbody L16rb = mObjectL16.AddComponent<Rigidbody>();
@@ -367,7 +367,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L16rb.isKinematic = true;
 
         GameObject mObjectL17 = Instantiate(Resources.Load("lev17")) as GameObject;
-        MeshCollider L17Collider = (MeshCollider)mObjectL17.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL17.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL17.SetActive(false);
         mdlRollBoxL17 = mObjectL17.transform;
         Rigidbody L17rb = mObjectL17.AddComponent<Rigidbody>();
@@ -376,7 +376,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L17rb.isKinematic = true;
 
         GameObject mObjectL18 = Instantiate(Resources.Load("lev18")) as GameObject;
-        MeshCollider L18Collider = (MeshCollider)mObjectL18.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL18.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL18.SetActive(false);
         mdlRollBoxL18 = mObjectL18.transform;
         Rigidbody L18rb = mObjectL18.AddComponent<Rigidbody>();
@@ -385,7 +385,7 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L18rb.isKinematic = true;
 
         GameObject mObjectL19 = Instantiate(Resources.Load("lev19")) as GameObject;
-        MeshCollider L19Collider = (MeshCollider)mObjectL19.gameObject.AddComponent(typeof(MeshCollider));
+        mObjectL19.gameObject.AddComponent(typeof(MeshCollider));
         mObjectL19.SetActive(false);
         mdlRollBoxL19 = mObjectL19.transform;
         Rigidbody L19rb = mObjectL19.AddComponent<Rigidbody>();
@@ -394,10 +394,9 @@ public partial class MyPrefabInstantiatorLPAll : MonoBehaviour, ITrackableEventH
         L19rb.isKinematic = true;
 
         // The ball is the only preloaded body that is fully simulated. It is not kinematic, uses
-        // gravity and has mass 2, so it rolls under gravity over the kinematic boards. This local
-        // sphereCollider hides the public field of the same name, so the field is not set here.
+        // gravity and has mass 2, so it rolls under gravity over the kinematic boards.
         GameObject mObject = Instantiate(Resources.Load("sphere2")) as GameObject;
-        SphereCollider sphereCollider = (SphereCollider)mObject.gameObject.AddComponent(typeof(SphereCollider));
+        mObject.gameObject.AddComponent(typeof(SphereCollider));
         mObject.SetActive(false);
         mdlSphere = mObject.transform;
         Rigidbody sphererb = mObject.AddComponent<Rigidbody>();
